@@ -596,7 +596,7 @@ namespace NimpCP
             OpnNgxStat();
         }
         private void imbTopBnr_Click(object sender, EventArgs e)  {
-            OpnTopBnr();
+            UrlPayBnr();
         }
         #endregion
         #region Содержимое ПКМ трея
@@ -995,7 +995,7 @@ namespace NimpCP
 
         private void label6_Click(object sender, EventArgs e)
         {
-            OpnTopBnr();
+            UrlPayBnr();
         }
 
         #region Memcached

@@ -430,11 +430,12 @@ namespace NimpCP
         // Метод обработки команды Рестарта выбранных программ
         private void btChkbRes_Click(object sender, EventArgs e)
         {
-            // Only Apache, Nginx and MySQL are restarted; Memcached and FileZilla are skipped even
-            // when checked.
+            // Every checked server is restarted.
             if (this.ckbApache.Checked) this.btApacheRes();
             if (this.ckbNginx.Checked) this.btNginxRes();
             if (this.ckbMysql.Checked) this.btMysqlRes();
+            if (this.ckbMemEd.Checked) this.cmMemEdRestart_Click(sender, e);
+            if (this.ckbFileZilla.Checked) this.cmFileZillaRestart_Click(sender, e);
         }
 
         #region Статусы программ управлнения состоянием
