@@ -22,6 +22,8 @@ cp -n /usr/sbin/nginx component/nginx/nginx
 cp -n /usr/sbin/mariadbd component/mysql/bin/mysqld
 cp -n /usr/bin/memcached component/memcached/memcached
 cp -n /bin/sleep component/filezilla/FileZilla_server
+# Windows' backslashed file names, which MONO_IOMAP alone maps only in part.
+gcc -shared -fPIC -O2 -o winpaths.so "$repo/stubs/winpaths.c" -ldl
 # NgSrvcRenPath copies under \nimp\, where the bundle is installed on Windows.
 ln -sfn "$NIMP_HOME" /nimp
 # Mono's registry: the Run key that Windows always has, and the browser registered for http.
@@ -30,7 +32,10 @@ mkdir -p $reg/LocalMachine/software/microsoft/windows/currentversion/run $reg/Cl
 printf '<values>\n<value name="" type="string">&quot;%s/windows/browser&quot; &quot;%%1&quot;</value>\n</values>\n' \
   "$NIMP_HOME" > $reg/ClassesRoot/http/shell/open/command/values.xml
 
-run() { if [ -n "$DISPLAY" ]; then "$@"; else xvfb-run -a -s "-screen 0 1024x768x24" "$@"; fi; }
+run() {
+  set -- env LD_PRELOAD="$NIMP_HOME/winpaths.so" "$@"
+  if [ -n "$DISPLAY" ]; then "$@"; else xvfb-run -a -s "-screen 0 1024x768x24" "$@"; fi
+}
 if [ "$1" = test ]; then
   run mono xunit.console.exe NimpCP.Tests.dll -noappdomain -parallel none | tee test.log
   grep -E '^=== TEST EXECUTION SUMMARY' -A 20 test.log | sed -nE 's/.*Total: ([0-9]+), Errors: ([0-9]+), Failed: ([0-9]+), Skipped: ([0-9]+).*/\1 \2 \3/p' |

@@ -847,7 +847,7 @@ namespace NimpCP
       if (tvDisableVH.SelectedNode != null)
       {
         System.Windows.Forms.TreeNode VrHstFleNme = tvDisableVH.SelectedNode;
-        string VHNSel = System.IO.Path.GetFileName(VrHstFleNme.ToString());
+        string VHNSel = System.IO.Path.GetFileName(VrHstFleNme.Text);
 
         string EdtVHtApVhFle = ApVhDesPatch + VHNSel;
         EdtVHtApVhFle = EdtVHtApVhFle.Replace(" ", string.Empty);
@@ -873,7 +873,7 @@ namespace NimpCP
       {
         //Получаем имя виртуального хоста из отключенных
         System.Windows.Forms.TreeNode VrHstFleNme = tvDisableVH.SelectedNode;
-        string VHNSel = System.IO.Path.GetFileName(VrHstFleNme.ToString());
+        string VHNSel = System.IO.Path.GetFileName(VrHstFleNme.Text);
         string CdDtVHstDirAp = @"\htdocs\" + VHNSel;
         CdDtVHstDirAp = CdDtVHstDirAp.Replace(" ", string.Empty);
         CdDtVHstDirAp = CdDtVHstDirAp.Replace(".conf", string.Empty);
@@ -891,7 +891,7 @@ namespace NimpCP
       {
         //Получаем имя виртуального хоста из включенных
         System.Windows.Forms.TreeNode VrHstFleNme = tvEnableVH.SelectedNode;
-        string VHNSel = System.IO.Path.GetFileName(VrHstFleNme.ToString());
+        string VHNSel = System.IO.Path.GetFileName(VrHstFleNme.Text);
         string CdDtVHstDirAp = @"\htdocs\" + VHNSel;
         CdDtVHstDirAp = CdDtVHstDirAp.Replace(" ", string.Empty);
         CdDtVHstDirAp = CdDtVHstDirAp.Replace(".conf", string.Empty);
@@ -911,7 +911,7 @@ namespace NimpCP
       if (tvDisableVH.SelectedNode != null)
       {
         System.Windows.Forms.TreeNode VrHstFleNme = tvDisableVH.SelectedNode;
-        string VHNSel = System.IO.Path.GetFileName(VrHstFleNme.ToString());
+        string VHNSel = System.IO.Path.GetFileName(VrHstFleNme.Text);
 
         DialogResult dialogResult = MessageBox.Show(this, "Вы действительно хотите удалить виртуальный хост?" + VHNSel, "Удаление?", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation);
         if ((dialogResult == DialogResult.Yes) && (tvDisableVH.SelectedNode != null))

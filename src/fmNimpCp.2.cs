@@ -24,10 +24,9 @@ namespace NimpCP
             if (tvDisableVH.SelectedNode != null)
             {
                 TreeNode DesNode = tvDisableVH.SelectedNode;
-                // TreeNode.ToString() returns "TreeNode: " followed by the node text. GetFileName
-                // also treats ':' as a volume separator, so this yields the text with a leading
-                // space, e.g. " site.local.conf". The Replace calls below remove that space.
-                string fileName = Path.GetFileName(DesNode.ToString());
+                // The node text is the file name, e.g. "site.local.conf". TreeNode.ToString() would
+                // prefix "TreeNode: ", which GetFileName cuts off at the colon only on Windows.
+                string fileName = Path.GetFileName(DesNode.Text);
                 string sourceFile = ApVhDesPatch + fileName; 
                 string destFile = ApVhEnPatch + fileName;
                 // Every space is removed, not only the leading one. Neither the vhost folders nor
@@ -88,9 +87,8 @@ namespace NimpCP
             if (tvEnableVH.SelectedNode != null)
             {
                 TreeNode EnNode = tvEnableVH.SelectedNode;
-                // Same ToString and GetFileName step as in EnblVirtHost; the leading space is
-                // removed below.
-                string fileName = Path.GetFileName(EnNode.ToString());
+                // The file name is the node text, as in EnblVirtHost.
+                string fileName = Path.GetFileName(EnNode.Text);
                 // Here sourceFile is the disabled path and destFile the enabled one, so the Move
                 // below goes from destFile to sourceFile.
                 string sourceFile = ApVhDesPatch + fileName;  //Desabled
@@ -148,9 +146,9 @@ namespace NimpCP
                 MessageBox.Show("Для выполнения данного действия необходимо выбрать один из виртуальных хостов");
                 return;
             }
-            // The name comes through ToString and GetFileName as in EnblVirtHost. Dropping ".conf"
-            // gives the browser the host name, e.g. "site.local".
-            string varHost = Path.GetFileName(node.ToString());
+            // The name is the node text as in EnblVirtHost. Dropping ".conf" gives the browser the
+            // host name, e.g. "site.local".
+            string varHost = Path.GetFileName(node.Text);
             varHost = varHost.Replace(".conf", string.Empty);
             Process proces = new Process();
             proces.StartInfo.FileName = getDefaultBrowser();

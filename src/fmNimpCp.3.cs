@@ -657,11 +657,8 @@ namespace NimpCP
             if (tvCerView.SelectedNode != null)
             {
                 TreeNode node = this.tvCerView.SelectedNode;
-                // TreeNode.ToString() returns "TreeNode: " plus the node text, and
-                // Path.GetFileName also splits at the colon. A node "site.crt" therefore gives "
-                // site.crt", with a leading space. The Replace calls below strip that space from
-                // the built paths.
-                string nodeText = Path.GetFileName(node.ToString());
+                // The node text is the certificate's file name, e.g. "site.crt".
+                string nodeText = Path.GetFileName(node.Text);
                 DialogResult result = MessageBox.Show(this, "Вы действительно хотите удалить выбранный сертификат?", "Удаление?", MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
                 if (result == DialogResult.Yes && this.tvCerView.SelectedNode != null)
                 {
