@@ -22,6 +22,9 @@ cp -n /usr/sbin/nginx component/nginx/nginx
 cp -n /usr/sbin/mariadbd component/mysql/bin/mysqld
 cp -n /usr/bin/memcached component/memcached/memcached
 cp -n /bin/sleep component/filezilla/FileZilla_server
+# MySQL's data folder, which the bundle ships: root over TCP with no password.
+[ -d component/mysql/data/mysql ] || mariadb-install-db --defaults-file=component/mysql/my.ini --user=root \
+  --auth-root-authentication-method=normal > component/logs/mysql_install.log 2>&1
 # Windows' backslashed file names, which MONO_IOMAP alone maps only in part.
 gcc -shared -fPIC -O2 -o winpaths.so "$repo/stubs/winpaths.c" -ldl
 # NgSrvcRenPath copies under \nimp\, where the bundle is installed on Windows.
@@ -32,12 +35,13 @@ mkdir -p $reg/LocalMachine/software/microsoft/windows/currentversion/run $reg/Cl
 printf '<values>\n<value name="" type="string">&quot;%s/windows/browser&quot; &quot;%%1&quot;</value>\n</values>\n' \
   "$NIMP_HOME" > $reg/ClassesRoot/http/shell/open/command/values.xml
 
+# tini reaps the servers that run on after their starter, as Windows needs no such thing.
 run() {
-  set -- env LD_PRELOAD="$NIMP_HOME/winpaths.so" "$@"
+  set -- tini -s -- env LD_PRELOAD="$NIMP_HOME/winpaths.so" "$@"
   if [ -n "$DISPLAY" ]; then "$@"; else xvfb-run -a -s "-screen 0 1024x768x24" "$@"; fi
 }
 if [ "$1" = test ]; then
-  run mono xunit.console.exe NimpCP.Tests.dll -noappdomain -parallel none | tee test.log
+  run mono xunit.console.exe NimpCP.Tests.dll -noappdomain -parallel none "${@:2}" | tee test.log
   grep -E '^=== TEST EXECUTION SUMMARY' -A 20 test.log | sed -nE 's/.*Total: ([0-9]+), Errors: ([0-9]+), Failed: ([0-9]+), Skipped: ([0-9]+).*/\1 \2 \3/p' |
     { read total errors failed; echo "$((total - errors - failed)) passed, $((errors + failed)) failed"; [ "$((errors + failed))" = 0 ]; }
 else

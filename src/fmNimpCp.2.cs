@@ -1219,7 +1219,7 @@ namespace NimpCP
                 // Substring match on the process name, so any process whose name contains the
                 // given text counts. The indicator turns Lime on the first match and Red when none
                 // is found.
-                if (proc.ProcessName.Contains(name))
+                if (PrcsName(proc).Contains(name))
                 {
                     imgStatPrtMemEd.BackColor = System.Drawing.Color.Lime;
                     toolTip1.SetToolTip(imgStatPrtMemEd, "Memcached запущен");

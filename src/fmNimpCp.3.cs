@@ -224,7 +224,7 @@ namespace NimpCP
             {
                 // Contains is a substring match, so any process whose name includes the given text
                 // counts as running. This differs from the exact name match in StartFileZilla.
-                if (clsProcess.ProcessName.Contains(name))
+                if (PrcsName(clsProcess).Contains(name))
                 {
                     this.imgStatPrtFileZilla.BackColor = Color.Lime;
                     this.toolTip1.SetToolTip(this.imgStatPrtFileZilla, "FileZilla запущен");

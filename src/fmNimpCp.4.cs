@@ -117,11 +117,18 @@ namespace NimpCP
         #endregion
 
         #region Проверка процессов
+        // Имя процесса из списка, или "", если он уже завершился: Mono читает имя только при запросе
+        private static string PrcsName(Process proc)
+        {
+            try { return proc.ProcessName; }
+            catch (System.InvalidOperationException) { return ""; }
+        }
+
         private bool ChkPrcs(string name, PictureBox imgStat, string title)
         {
             foreach (Process proc in Process.GetProcesses())
             {
-                if (proc.ProcessName.Contains(name))
+                if (PrcsName(proc).Contains(name))
                 {
                     imgStat.BackColor = Color.Lime;
                     toolTip1.SetToolTip(imgStat, title + " запущен");

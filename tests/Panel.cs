@@ -35,7 +35,7 @@ namespace NimpCP.Tests
             {
                 Messages.Add((string)box.GetType().GetField("msgbox_text", Any).GetValue(box));
                 Button[] buttons = box.Controls.OfType<Button>().ToArray();
-                (buttons.FirstOrDefault(b => b.DialogResult == Answer) ?? buttons[0]).PerformClick();
+                (buttons.FirstOrDefault(b => b.Text.Replace("&", "") == Answer.ToString()) ?? buttons[0]).PerformClick();
             }
         }
 
@@ -49,11 +49,11 @@ namespace NimpCP.Tests
 
         public T Get<T>(string field) { return (T)typeof(fmNimpCp).GetField(field, Any).GetValue(Form); }
 
-        // Runs a background job of the window to its end.
+        // Runs a background job of the window to its end, when its progress bar is back at 0.
         public void Run(string handler, string worker)
         {
             Click(handler);
-            Until(() => !Get<BackgroundWorker>(worker).IsBusy, 120);
+            Until(() => !Get<BackgroundWorker>(worker).IsBusy && Get<ProgressBar>("pbProcess").Value == 0, 120);
         }
 
         public static bool Until(Func<bool> done, int seconds)

@@ -49,7 +49,7 @@ namespace System.ServiceProcess
         {
             if (!File.Exists(Record) || Pid() > 0)
                 throw new InvalidOperationException("Cannot start service " + ServiceName + ".");
-            ProcessStartInfo run = new ProcessStartInfo("/bin/sh", "-c \"exec " + File.ReadAllText(Record).Trim().Replace("\"", "\\\"") + "\"");
+            ProcessStartInfo run = new ProcessStartInfo("/bin/sh", "\"" + Record + "\"");
             run.UseShellExecute = false;
             run.WorkingDirectory = Path.GetDirectoryName(Dir);
             File.WriteAllText(Record + ".pid", Process.Start(run).Id.ToString());
@@ -60,7 +60,7 @@ namespace System.ServiceProcess
             int pid = Pid();
             if (!File.Exists(Record) || pid == 0)
                 throw new InvalidOperationException("Cannot stop service " + ServiceName + ".");
-            Process.GetProcessById(pid).Kill();
+            Process.Start("kill", pid.ToString()).WaitForExit(); // SIGTERM: the server ends itself, as a Windows stop asks
         }
 
         public void WaitForStatus(ServiceControllerStatus desired, TimeSpan timeout)
