@@ -23,6 +23,13 @@ namespace NimpCP.Tests
             return view.SelectedNode = view.Nodes.Cast<TreeNode>().Single(n => n.Text == name);
         }
 
+        static void Delete(Panel p, string name)
+        {
+            Node(p, "tvDisableVH", name);
+            p.Answer = DialogResult.Yes;
+            p.Click("DeleteToolStripMenuItem_Click_1");
+        }
+
         [Fact]
         public void AddWritesBothServersFilesFromTheTemplatesAndItsIndexPage()
         {
@@ -37,8 +44,7 @@ namespace NimpCP.Tests
                 Assert.Contains(@"htdocs\plain.local\", index);
                 Assert.Equal(new[] { ApOff + "plain.local.conf" }, Directory.GetFiles(ApOff, "*").Select(f => ApOff + Path.GetFileName(f)));
                 Assert.Equal("", p.Get<TextBox>("tbAddVhost").Text);
-                Assert.NotNull(Node(p, "tvDisableVH", "plain.local.conf"));
-                p.Click("DeleteToolStripMenuItem_Click_1");
+                Delete(p, "plain.local.conf");
             }
         }
 
@@ -56,9 +62,7 @@ namespace NimpCP.Tests
                 Assert.Equal(new[] { "Добавить имя виртуального хоста в hosts файл? \n \n 127.0.0.1 taken.local", "Имя хоста не введено!",
                     "Виртуальный хост с таким именем уже существует!", "Необходимо выбрать сертификат." }.OrderBy(m => m), p.Messages.OrderBy(m => m));
                 Assert.False(File.Exists(ApOff + "ssl.local.conf"));
-                Node(p, "tvDisableVH", "taken.local.conf");
-                p.Answer = DialogResult.Yes;
-                p.Click("DeleteToolStripMenuItem_Click_1");
+                Delete(p, "taken.local.conf");
             }
         }
 
@@ -75,9 +79,7 @@ namespace NimpCP.Tests
                 string conf = File.ReadAllText(NgOff + "secure.local.conf");
                 Assert.Contains("ssl_certificate ssl/certs/site.crt;", conf);
                 Assert.Contains("ssl_certificate_key ssl/private/site.key;", conf);
-                Node(p, "tvDisableVH", "secure.local.conf");
-                p.Answer = DialogResult.Yes;
-                p.Click("DeleteToolStripMenuItem_Click_1");
+                Delete(p, "secure.local.conf");
             }
         }
 
@@ -122,9 +124,7 @@ namespace NimpCP.Tests
                 p.Click("tsmiOpenBrauser_Click");
                 Assert.True(Panel.Until(() => Panel.StubsLog.Contains("browser menu.local\n"), 10));
                 p.Click("imbDisableVH_Click");
-                Node(p, "tvDisableVH", "menu.local.conf");
-                p.Answer = DialogResult.Yes;
-                p.Click("imbDelVHost_Click");
+                Delete(p, "menu.local.conf");
             }
         }
     }
