@@ -1,7 +1,10 @@
 /* Stand-in for Windows' file names, which Mono on Linux takes only in part (MONO_IOMAP maps
  * opening a file, not stat, rename, mkdir or unlink): loaded into the panel's Mono with
  * LD_PRELOAD, it turns the backslashes of a path into slashes before libc sees it, so that
- * "component\apache\conf" names the same folder as on Windows. */
+ * "component\apache\conf" names the same folder as on Windows.
+ * It also stands in for two parts of Windows' shell that this Mono lacks (its bug 19836): a .cmd
+ * file that the panel creates is executable and runs with the cmd stand-in (cmd.exe /c FILE), and
+ * a mailto: link, which Mono looks for as a file, is the mail stand-in and is handed to it. */
 #define _GNU_SOURCE
 #include <dirent.h>
 #include <dlfcn.h>
@@ -18,8 +21,29 @@
 #include <unistd.h>
 #include <utime.h>
 
+/* The link that a path names, where its last part starts with "mailto:". */
+static const char *mailto(const char *path)
+{
+    const char *link = path ? strstr(path, "mailto:") : NULL;
+    return link && (link == path || link[-1] == '/') ? link : NULL;
+}
+
+static int is_cmd(const char *path)
+{
+    size_t n = strlen(path);
+    return n > 4 && strcasecmp(path + n - 4, ".cmd") == 0;
+}
+
+/* The shell's stand-in programs, in the Windows folder (%SystemRoot%). */
+static const char *shell(const char *name, char *buf)
+{
+    snprintf(buf, PATH_MAX, "%s/%s", getenv("SystemRoot"), name);
+    return buf;
+}
+
 static const char *slashes(const char *path, char *buf)
 {
+    if (mailto(path)) return shell("mail", buf);
     if (path == NULL || strchr(path, '\\') == NULL || strlen(path) >= PATH_MAX) return path;
     for (char *p = strcpy(buf, path); *p; p++)
         if (*p == '\\') *p = '/';
@@ -62,5 +86,16 @@ int open(const char *path, int flags, ...)
     mode_t mode = va_arg(args, mode_t);
     va_end(args);
     REAL(open);
+    if ((flags & O_CREAT) && is_cmd(path)) mode |= 0111;
     return real(slashes(path, b), flags, mode);
+}
+
+int execve(const char *path, char *const argv[], char *const envp[])
+{
+    char b[PATH_MAX];
+    const char *link = mailto(path);
+    REAL(execve);
+    if (link) return real(shell("mail", b), (char *const[]) { b, (char *)link, NULL }, envp);
+    if (is_cmd(path)) return real(shell("system32/cmd.exe", b), (char *const[]) { b, "/c", (char *)path, NULL }, envp);
+    return real(path, argv, envp);
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
@@ -99,10 +100,31 @@ namespace NimpCP.Tests
         }
 
         [Fact]
-        public void UpdateCheckReadsTheInstalledVersionAndSaysTheNewOneIsOutOfReach()
+        public void UpdateCheckComparesTheInstalledVersionWithTheUpdateSitesAndOffersTheNewOne()
         {
+            const string Served = @"update-site\app_version.xml";
+            string served = File.ReadAllText(Served);
             using (Panel p = new Panel())
             {
+                try
+                {
+                    p.Call("StartNginx");
+                    Assert.True(Panel.Until(() => Process.GetProcessesByName("nginx").Length == 2, 10));
+                    p.Click("imbUpdate_Click");
+                    Assert.Equal(new[] { "Новой версии пока нет!" }, p.Messages);
+                    File.WriteAllText(Served, served.Replace("1.0.0", "1.1.0"));
+                    p.Click("imbUpdate_Click");
+                    Assert.Equal("Обнаружена новая версия:1.1.0\nУ вас установлена:1.0.0\nСкачать новую версию?", p.Messages[1]);
+                    Logged("browser http://vhostpanel.example/download.html");
+                }
+                finally
+                {
+                    File.WriteAllText(Served, served);
+                    p.Call("StopNginx");
+                    p.Call("NgPid");
+                }
+                Assert.True(Panel.Until(() => Process.GetProcessesByName("nginx").Length == 0, 10));
+                p.Messages.Clear();
                 p.Click("imbUpdate_Click");
                 Assert.Equal(new[] { "Невозможно получить новую версию. Проверте соединение с интернетом!!!", "Новой версии пока нет!" }, p.Messages);
             }
@@ -114,7 +136,7 @@ namespace NimpCP.Tests
             using (Panel p = new Panel())
             {
                 foreach (string handler in new[] { "btLocHost_Click", "btPhMyadm_Click", "btSypDump_Click", "btPhpInfo_Click", "btApacheStat_Click", "btNginxStat_Click",
-                    "imbTopBnr_Click", "btFiZlaAdmin_Click", "imbHome_Click", "imbRootDir_Click", "imbTaskManager_Click", "imbMngLog_Click", "imbMngService_Click" })
+                    "imbTopBnr_Click", "btFiZlaAdmin_Click", "imbHome_Click", "imbRootDir_Click", "imbTaskManager_Click", "imbMngLog_Click", "imbMngService_Click", "imbBug_Click" })
                     p.Click(handler);
                 foreach (string url in new[] { "http://localhost/", "http://localhost/phpmyadmin/", "http://localhost/sxd/", "http://localhost/phpinfo.php",
                     "http://localhost:8080/server-status", "http://localhost/nginx-status", "http://vhostpanel.example/reklama-price.html", "http://vhostpanel.example/" })
@@ -124,6 +146,7 @@ namespace NimpCP.Tests
                 Logged("taskmgr ");
                 Logged("eventvwr.msc /s");
                 Logged("services.msc /s");
+                Logged("mail mailto:support@vhostpanel.example?subject=Ошибка!&body=Добрый день.");
             }
         }
 

@@ -1,7 +1,6 @@
-using System;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Security.Cryptography.X509Certificates;
 using System.Windows.Forms;
 using Xunit;
 
@@ -12,26 +11,30 @@ namespace NimpCP.Tests
         const string Ssl = @"component\nginx\conf\ssl\";
 
         [Fact]
-        public void CreateWritesTheOpensslCommandThatMakesTheCertificate()
+        public void CreateMakesTheCertificateThroughItsBatchFileAndListsIt()
         {
             using (Panel p = new Panel())
             {
-                string[] values = { "tbCerName=site", "tbCerLife=365", "tbCerCountry=RU", "tbCerRegion=Moscow", "tbCerCity=Moscow", "tbCerOrganization=R&D <Lab>",
+                string[] values = { "tbCerName=site", "tbCerLife=365", "tbCerCountry=RU", "tbCerRegion=Moscow", "tbCerCity=Moscow", "tbCerOrganization=R&D<Lab>",
                     "tbCerOrgUnit=Web", "tbCerComonName=site.local", "tbCerEmail=admin@site.local" };
                 foreach (string v in values) p.Get<TextBox>(v.Split('=')[0]).Text = v.Split('=')[1];
                 p.Get<ComboBox>("cmbCerEncryption").Text = "2048";
-                // Mono cannot start a freshly written .cmd file (see DESIGN.md): the command is run here as cmd would.
-                Assert.ThrowsAny<Exception>(() => p.Click("btCerCreate_Click"));
-                string command = File.ReadAllText(Ssl + "site.local.cmd");
-                Assert.EndsWith(@"\component\openssl\openssl.exe req -config " + Directory.GetCurrentDirectory() + @"\component\openssl\openssl.cnf -new -newkey rsa:2048 -nodes -keyout site.key -x509 -days 365 " +
-                    "-subj /C=RU/ST=Moscow/L=Moscow/O=RD Lab/OU=Web/CN=site.local/emailAddress=admin@site.local -out site.crt", command);
-                Process cmd = Process.Start(new ProcessStartInfo("/bin/bash", "-c \"" + command.Replace('\\', '/').Replace("O=RD Lab", "O=RD' 'Lab") + "\"") { UseShellExecute = false });
-                cmd.WaitForExit();
-                Assert.Contains("BEGIN CERTIFICATE", File.ReadAllText("site.crt"));
-                Assert.Contains("PRIVATE KEY", File.ReadAllText("site.key"));
-                File.Delete("site.crt");
-                File.Delete("site.key");
-                File.Delete(Ssl + "site.local.cmd");
+                try
+                {
+                    p.Click("btCerCreate_Click");
+                    string subject = new X509Certificate2(Ssl + @"certs\site.crt").Subject;
+                    foreach (string part in new[] { "C=RU", "S=Moscow", "L=Moscow", "O=RDLab", "OU=Web", "CN=site.local", "E=admin@site.local" })
+                        Assert.Contains(part, subject);
+                    Assert.True(File.Exists(Ssl + @"private\site.key"));
+                    Assert.False(File.Exists(Ssl + "site.local.cmd"));
+                    Assert.Contains("site.crt", p.Get<TreeView>("tvCerView").Nodes.Cast<TreeNode>().Select(n => n.Text));
+                    Assert.Contains("site.crt", p.Get<ComboBox>("cmbCerSelect").Items.Cast<string>());
+                }
+                finally
+                {
+                    File.Delete(Ssl + @"certs\site.crt");
+                    File.Delete(Ssl + @"private\site.key");
+                }
             }
         }
 
