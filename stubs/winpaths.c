@@ -21,7 +21,7 @@
 #include <unistd.h>
 #include <utime.h>
 
-/* The link that a path names, where its last part starts with "mailto:". */
+/* The link that a path names: the rest of it from a part that starts with "mailto:". */
 static const char *mailto(const char *path)
 {
     const char *link = path ? strstr(path, "mailto:") : NULL;
