@@ -27,8 +27,6 @@ cp -n /bin/sleep component/filezilla/FileZilla_server
   --auth-root-authentication-method=normal > component/logs/mysql_install.log 2>&1
 # Windows' backslashed file names, which MONO_IOMAP alone maps only in part.
 gcc -shared -fPIC -O2 -o winpaths.so "$repo/stubs/winpaths.c" -ldl
-# NgSrvcRenPath copies under \nimp\, where the bundle is installed on Windows.
-ln -sfn "$NIMP_HOME" /nimp
 # The update site that the panel checks: its stand-in is served by the Nginx stand-in.
 grep -q ' vhostpanel.example$' /etc/hosts || echo '127.0.0.1 vhostpanel.example' >> /etc/hosts
 # Mono's registry: the Run key that Windows always has, and the browser registered for http.

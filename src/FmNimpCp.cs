@@ -59,7 +59,7 @@ namespace NimpCP
     {
       System.Diagnostics.Process Pro = new System.Diagnostics.Process();
       Pro.StartInfo.FileName = notepatch;
-      Pro.StartInfo.Arguments = @"%windir%\system32\drivers\etc\hosts";
+      Pro.StartInfo.Arguments = Environment.ExpandEnvironmentVariables(@"%windir%\system32\drivers\etc\hosts");
       Pro.Start();
     }
 
@@ -77,9 +77,10 @@ namespace NimpCP
     {
       Version ver_istllnm = null;
       string CrrVrsSysnm = @"component\nimpcp\version.xml";
+      XmlTextReader OvrVrsRdr = null;
       try
       {
-        XmlTextReader OvrVrsRdr = new XmlTextReader(CrrVrsSysnm);
+        OvrVrsRdr = new XmlTextReader(CrrVrsSysnm);
         OvrVrsRdr.DtdProcessing = DtdProcessing.Ignore;
         OvrVrsRdr.MoveToContent();
         string keyOvrVrs = "";
@@ -105,17 +106,19 @@ namespace NimpCP
             }
           }
         }
-        OvrVrsRdr.Close();
       }
       catch (Exception)
       { MessageBox.Show("Невозможно получить текущую версию NIMP"); }
+      finally
+      { if (OvrVrsRdr != null) OvrVrsRdr.Close(); }
 
       Version ver_svddnm = null;
       string a_link = "";
+      XmlTextReader NwVrsRdr = null;
       try
       {
         string nVrsUrl = @"http://vhostpanel.example/app_version.xml";
-        XmlTextReader NwVrsRdr = new XmlTextReader(nVrsUrl);
+        NwVrsRdr = new XmlTextReader(nVrsUrl);
         NwVrsRdr.DtdProcessing = DtdProcessing.Ignore;
         NwVrsRdr.MoveToContent();
         string ky = "";
@@ -145,24 +148,28 @@ namespace NimpCP
             }
           }
         }
-        NwVrsRdr.Close();
       }
       catch (Exception)
       { MessageBox.Show("Невозможно получить новую версию. Проверте соединение с интернетом!!!"); }
+      finally
+      { if (NwVrsRdr != null) NwVrsRdr.Close(); }
       if (ver_istllnm != null && ver_istllnm.CompareTo(ver_svddnm) < 0)
       {
         string capt_version = "Есть новая версия!";
         string mess_version = "Обнаружена новая версия:" + ver_svddnm + "\nУ вас установлена:" + ver_istllnm + "\nСкачать новую версию?";
-        if (DialogResult.Yes == MessageBox.Show(this, mess_version, capt_version, MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk))
+        // The browser gets the download address only as one escaped http(s) address.
+        Uri a_uri;
+        if (DialogResult.Yes == MessageBox.Show(this, mess_version, capt_version, MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk)
+          && Uri.TryCreate(a_link, UriKind.Absolute, out a_uri) && (a_uri.Scheme == Uri.UriSchemeHttp || a_uri.Scheme == Uri.UriSchemeHttps))
         {
           System.Diagnostics.Process Pro = new System.Diagnostics.Process();
           Pro.StartInfo.FileName = getDefaultBrowser();
-          Pro.StartInfo.Arguments = a_link;
+          Pro.StartInfo.Arguments = a_uri.AbsoluteUri;
           Pro.Start();
          return;
         }
       }
-      else
+      else if (ver_istllnm != null && ver_svddnm != null)
       {
         MessageBox.Show("Новой версии пока нет!");
       }
@@ -310,8 +317,8 @@ namespace NimpCP
       string LgPthNgX = System.IO.Path.GetDirectoryName(Application.ExecutablePath) + @"\component\logs\nginx\";
       string ExPthNgX = System.IO.Path.GetDirectoryName(Application.ExecutablePath) + @"\component\nginx\nginx.exe";
 
-      string FileInput = @"\nimp\component\nimpcp\ngsrvc.xml";
-      string FileOutput = @"\nimp\component\nginx\ngsrvc.xml";
+      string FileInput = System.IO.Path.GetDirectoryName(Application.ExecutablePath) + @"\component\nimpcp\ngsrvc.xml";
+      string FileOutput = System.IO.Path.GetDirectoryName(Application.ExecutablePath) + @"\component\nginx\ngsrvc.xml";
 
       File.Copy(FileInput, FileOutput, true);
 
@@ -545,10 +552,22 @@ namespace NimpCP
     /// ---- Restart apache service
     private void RefreshServcApache()
     {
-      ServiceController sc = new ServiceController("Nimp_Apache");
-      sc.Refresh();
-      System.Threading.Thread.Sleep(2000);
-      ChkPrcsApache("httpd");
+      try
+      {
+        ServiceController sc = new ServiceController("Nimp_Apache");
+        if (sc.Status.Equals(ServiceControllerStatus.Running) || sc.Status.Equals(ServiceControllerStatus.StartPending))
+        {
+          sc.Stop();
+          sc.WaitForStatus(ServiceControllerStatus.Stopped, TimeSpan.FromSeconds(7));
+        }
+        sc.Start();
+        System.Threading.Thread.Sleep(2000);
+        ChkPrcsApache("httpd");
+      }
+      catch (System.ServiceProcess.TimeoutException)
+      { ChkPrcsApache("httpd"); }
+      catch
+      { MsgInstApacheServc(); }
     }
 
 
@@ -590,6 +609,8 @@ namespace NimpCP
         else
         MessageBox.Show("Nginx уже остановлен");
       }
+      catch (System.ServiceProcess.TimeoutException)
+      { ChkPrcsNginx("nginx"); }
       catch
       { MsgInstNginxServc(); }
     }
@@ -597,11 +618,22 @@ namespace NimpCP
     /// ---- Restart nginx service
     private void RefreshServcNginx()
     {
-      ServiceController sc = new ServiceController("Nimp_Nginx");
-      sc.Refresh();
-      System.Threading.Thread.Sleep(1000);
-      ChkPrcsNginx("nginx");
-
+      try
+      {
+        ServiceController sc = new ServiceController("Nimp_Nginx");
+        if (sc.Status.Equals(ServiceControllerStatus.Running) || sc.Status.Equals(ServiceControllerStatus.StartPending))
+        {
+          sc.Stop();
+          sc.WaitForStatus(ServiceControllerStatus.Stopped, TimeSpan.FromSeconds(7));
+        }
+        sc.Start();
+        System.Threading.Thread.Sleep(1000);
+        ChkPrcsNginx("nginx");
+      }
+      catch (System.ServiceProcess.TimeoutException)
+      { ChkPrcsNginx("nginx"); }
+      catch
+      { MsgInstNginxServc(); }
     }
 
 
@@ -644,6 +676,8 @@ namespace NimpCP
         else
         MessageBox.Show("Mysql уже остановлен");
       }
+      catch (System.ServiceProcess.TimeoutException)
+      { ChkPrcsMysql("mysqld"); }
       catch
       { MsgInstMysqlServc(); }
     }
@@ -651,10 +685,22 @@ namespace NimpCP
     /// ---- Restart mysql service
     private void RefreshServcMysql()
     {
-      ServiceController sc = new ServiceController("Nimp_Mysql");
-      sc.Refresh();
-      System.Threading.Thread.Sleep(5000);
-      ChkPrcsMysql("mysqld");
+      try
+      {
+        ServiceController sc = new ServiceController("Nimp_Mysql");
+        if (sc.Status.Equals(ServiceControllerStatus.Running) || sc.Status.Equals(ServiceControllerStatus.StartPending))
+        {
+          sc.Stop();
+          sc.WaitForStatus(ServiceControllerStatus.Stopped, TimeSpan.FromSeconds(7));
+        }
+        sc.Start();
+        System.Threading.Thread.Sleep(5000);
+        ChkPrcsMysql("mysqld");
+      }
+      catch (System.ServiceProcess.TimeoutException)
+      { ChkPrcsMysql("mysqld"); }
+      catch
+      { MsgInstMysqlServc(); }
     }
     #endregion
 
@@ -673,18 +719,12 @@ namespace NimpCP
       {
         System.IO.Directory.CreateDirectory(ApVhDesPatch);
       }
-      else
-      {
-        System.IO.File.Copy(APDHP, APVHP, true);
-      }
+      System.IO.File.Copy(APDHP, APVHP, true);
       if (!(System.IO.Directory.Exists(NgVhDesPatch)))
       {
         System.IO.Directory.CreateDirectory(NgVhDesPatch);
       }
-      else
-      {
-        System.IO.File.Copy(NPDHP, NPVHP, true);
-      }
+      System.IO.File.Copy(NPDHP, NPVHP, true);
       if (!(System.IO.Directory.Exists(RtHtDrPatch + tbAddVhost.Text)))
       {
         System.IO.Directory.CreateDirectory(RtHtDrPatch + tbAddVhost.Text);

@@ -180,6 +180,7 @@ namespace NimpCP
                     // /server/nimpcp/autostart node is missing, the Run entry is set but the
                     // config keeps its old value.
                     startup.SetValue("NimpCP", Application.ExecutablePath);
+                    startup.Close();
                     XmlNode autostart = xRoot.SelectSingleNode("/server/nimpcp/autostart");
                     autostart.InnerText = "1";
                     xDoc.Save(ServXmlPatch);
@@ -191,6 +192,7 @@ namespace NimpCP
                     // DeleteValue throws if no NimpCP value exists; the exception then leaves the
                     // handler and the XML is not updated.
                     startup.DeleteValue("NimpCP");
+                    startup.Close();
                     XmlNode autostart = xRoot.SelectSingleNode("/server/nimpcp/autostart");
                     autostart.InnerText = "0";
                     xDoc.Save(ServXmlPatch);
@@ -314,6 +316,10 @@ namespace NimpCP
             {
                 MessageBox.Show("Ошибка: " + ex.Message + "\n");
             }
+            finally
+            {
+                MyConChngPas.Close();
+            }
         }
         // Экранирование аргумента командной строки
         private static string QuoteArg(string value)
@@ -391,30 +397,30 @@ namespace NimpCP
         private void btStartAll_Click(object sender, EventArgs e) //Запуск всех серверов
         {
             // RunWorkerAsync throws InvalidOperationException while the worker is still busy, so a
-            // second click before completion throws.
-            backgroundStartAll.RunWorkerAsync();
+            // click before completion starts nothing more.
+            if (!backgroundStartAll.IsBusy) backgroundStartAll.RunWorkerAsync();
         }
         private void backgroundStartAll_DoWork(object sender, DoWorkEventArgs e)
         {
-            // The increments add up to 10 (2+2+2+1+1+1+1). Setting Value past pbProcess.Maximum
-            // throws, so the bar needs room for 10 from its current Value. The Completed handler
-            // puts it back to 0.
+            // The steps add up to 10 (2+2+2+1+1+1+1), pbProcess.Maximum. ProgressChanged shows them
+            // on the window's thread, and the Completed handler puts the bar back to 0.
+            int done = 0;
             StartMysql();
-            pbProcess.Value += 2;
+            backgroundStartAll.ReportProgress(done += 2);
             StartApache();
-            pbProcess.Value += 2;
+            backgroundStartAll.ReportProgress(done += 2);
             StartNginx();
-            pbProcess.Value += 2;
+            backgroundStartAll.ReportProgress(done += 2);
             // btMemEdStart installs the memcached service if needed and starts it. StartMemEd next
             // then returns at once when a memcached process already exists.
             btMemEdStart();
-            pbProcess.Value += 1;
+            backgroundStartAll.ReportProgress(done += 1);
             StartMemEd();
-            pbProcess.Value += 1;
+            backgroundStartAll.ReportProgress(done += 1);
             StartFileZilla();
-            pbProcess.Value += 1;
+            backgroundStartAll.ReportProgress(done += 1);
             CheckPrcs();
-            pbProcess.Value += 1;
+            backgroundStartAll.ReportProgress(done += 1);
         }
 
         private void backgroundStartAll_ProgressChanged(object sender, ProgressChangedEventArgs e)
@@ -429,31 +435,32 @@ namespace NimpCP
         }
         private void btStopAll_Click(object sender, EventArgs e) //Стоп всех серверов
         {
-            backgroundStopAll.RunWorkerAsync();
+            if (!backgroundStopAll.IsBusy) backgroundStopAll.RunWorkerAsync();
         }
         private void backgroundStopAll_DoWork(object sender, DoWorkEventArgs e)
         {
             // Seven steps add 1 each, the wait adds 2 and the final check 1, for 10 in all as when
             // starting.
+            int done = 0;
             StopMysql();
-            pbProcess.Value += 1;
+            backgroundStopAll.ReportProgress(done += 1);
             StopApache();
-            pbProcess.Value += 1;
+            backgroundStopAll.ReportProgress(done += 1);
             ApPid();
-            pbProcess.Value += 1;
+            backgroundStopAll.ReportProgress(done += 1);
             StopNginx();
-            pbProcess.Value += 1;
+            backgroundStopAll.ReportProgress(done += 1);
             NgPid();
-            pbProcess.Value += 1;
+            backgroundStopAll.ReportProgress(done += 1);
             StopMemEd();
-            pbProcess.Value += 1;
+            backgroundStopAll.ReportProgress(done += 1);
             StopFileZilla();
-            pbProcess.Value += 1;
+            backgroundStopAll.ReportProgress(done += 1);
             // Gives the servers five seconds to exit before CheckPrcs reads the process list.
             Thread.Sleep(5000);
-            pbProcess.Value += 2;
+            backgroundStopAll.ReportProgress(done += 2);
             CheckPrcs();
-            pbProcess.Value += 1;
+            backgroundStopAll.ReportProgress(done += 1);
         }
         private void backgroundStopAll_ProgressChanged(object sender, ProgressChangedEventArgs e)
         {
@@ -465,35 +472,36 @@ namespace NimpCP
         }
         private void btResAll_Click(object sender, EventArgs e) //Рестарт всех серверов
         {
-            backgroundResAll.RunWorkerAsync();
+            if (!backgroundResAll.IsBusy) backgroundResAll.RunWorkerAsync();
         }
         private void backgroundResAll_DoWork(object sender, DoWorkEventArgs e)
         {
             // Stops everything, then starts in the same order as the start sequence; the
             // increments again add up to 10.
+            int done = 0;
             StopMysql();
-            pbProcess.Value += 1;
+            backgroundResAll.ReportProgress(done += 1);
             StopApache();
             ApPid();
-            pbProcess.Value += 1;
+            backgroundResAll.ReportProgress(done += 1);
             StopNginx();
             NgPid();
-            pbProcess.Value += 1;
+            backgroundResAll.ReportProgress(done += 1);
             StopMemEd();
-            pbProcess.Value += 1;
+            backgroundResAll.ReportProgress(done += 1);
             StopFileZilla();
-            pbProcess.Value += 1;
+            backgroundResAll.ReportProgress(done += 1);
             StartMysql();
-            pbProcess.Value += 1;
+            backgroundResAll.ReportProgress(done += 1);
             StartApache();
-            pbProcess.Value += 1;
+            backgroundResAll.ReportProgress(done += 1);
             StartNginx(); 
-            pbProcess.Value += 1;
+            backgroundResAll.ReportProgress(done += 1);
             StartMemEd();
-            pbProcess.Value += 1;
+            backgroundResAll.ReportProgress(done += 1);
             StartFileZilla();
             CheckPrcs();
-            pbProcess.Value += 1;
+            backgroundResAll.ReportProgress(done += 1);
         }
         private void backgroundResAll_ProgressChanged(object sender, ProgressChangedEventArgs e)
         {
@@ -1069,8 +1077,7 @@ namespace NimpCP
             }
             else
             {
-                InstMemEdServc();
-                StartMemEd();
+                StopMemEd();
                 ChkPrcsMemEd("memcached");
             }
         }
@@ -1214,6 +1221,7 @@ namespace NimpCP
 
         public bool ChkPrcsMemEd(string name)
         {
+            if (InvokeRequired) return (bool)Invoke(new Func<string, bool>(ChkPrcsMemEd), name);
             foreach (Process proc in Process.GetProcesses())
             {
                 // Substring match on the process name, so any process whose name contains the
@@ -1232,6 +1240,7 @@ namespace NimpCP
         }
         private void ChkMemEdServc()
         {
+            if (InvokeRequired) { Invoke(new MethodInvoker(ChkMemEdServc)); return; }
             // The button toggles: with the service installed it offers removal, otherwise
             // installation.
             if (IsServiceInstalled("memcached Server"))

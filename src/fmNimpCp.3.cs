@@ -67,9 +67,8 @@ namespace NimpCP
             }
             else
             {
-                InstFileZillaServc();
+                StopFileZilla();
                 System.Threading.Thread.Sleep(1000);
-                StartServcFileZilla();
                 ChkPrcsFileZilla("FileZilla_server");
             }
         }
@@ -107,6 +106,7 @@ namespace NimpCP
         // Сообщение об установке сервиса
         private void MsgInstFileZillaServc()
         {
+            if (InvokeRequired) { Invoke(new MethodInvoker(MsgInstFileZillaServc)); return; }
             string message = "Нет Сервиса";
             string message2 = "Сервис FileZilla не установлен! \n Установить его?";
 
@@ -220,6 +220,7 @@ namespace NimpCP
         // Проверка запуска FileZilla
         public bool ChkPrcsFileZilla(string name)
         {
+            if (InvokeRequired) return (bool)Invoke(new Func<string, bool>(ChkPrcsFileZilla), name);
             foreach (Process clsProcess in Process.GetProcesses())
             {
                 // Contains is a substring match, so any process whose name includes the given text
@@ -241,6 +242,7 @@ namespace NimpCP
         // Проверка уставки сервиса
         private void ChkFileZillaServc()
         {
+            if (InvokeRequired) { Invoke(new MethodInvoker(ChkFileZillaServc)); return; }
             if (IsServiceInstalled("Nimp_FileZilla"))
             {
                 // The button shows delete when the service exists and install when it does not, so
@@ -328,41 +330,43 @@ namespace NimpCP
         // Метод обработки команды для Запуска Управляющей и базовой части ядра Nimp Control Program
         private void btChkbStart_Click(object sender, EventArgs e)
         {
-            this.backgroundChkbStart.RunWorkerAsync();
+            if (!this.backgroundChkbStart.IsBusy) this.backgroundChkbStart.RunWorkerAsync();
         }
 
         // Метод обработки Запуска состояния на фоновом потоке Запуск
         private void backgroundChkbStart_DoWork(object sender, DoWorkEventArgs e)
         {
+            int done = 0;
             if (this.ckbApache.Checked)
             {
                 this.btApacheStart();
-                // Each selected server adds 2 in total, so all five selected reach 10.
-                pbProcess.Value += 2;
+                // Each selected server adds 2 in total, so all five selected reach 10. ProgressChanged
+                // shows it on the window's thread.
+                this.backgroundChkbStart.ReportProgress(done += 2);
             }
             if (this.ckbNginx.Checked)
             {
                 this.btNginxStart();
-                pbProcess.Value += 2;
+                this.backgroundChkbStart.ReportProgress(done += 2);
             }
             if (this.ckbMysql.Checked)
             {
                 this.btMysqlStart();
-                pbProcess.Value += 2;
+                this.backgroundChkbStart.ReportProgress(done += 2);
             }
             if (this.ckbMemEd.Checked)
             {
                 this.btMemEdStart();
-                pbProcess.Value += 1;
+                this.backgroundChkbStart.ReportProgress(done += 1);
                 this.ChkMemEdServc();
-                pbProcess.Value += 1;
+                this.backgroundChkbStart.ReportProgress(done += 1);
             }
             if (this.ckbFileZilla.Checked)
             {
                 this.btFileZillaStart();
-                pbProcess.Value += 1;
+                this.backgroundChkbStart.ReportProgress(done += 1);
                 this.ChkFileZillaServc();
-                pbProcess.Value += 1;
+                this.backgroundChkbStart.ReportProgress(done += 1);
             }
         }
 
@@ -382,36 +386,37 @@ namespace NimpCP
         // Метод обработки команды для Остановки Управляющей и базовой части ядра Nimp Control Program
         private void btChkbStop_Click(object sender, EventArgs e)
         {
-            this.backgroundChkbStop.RunWorkerAsync();
+            if (!this.backgroundChkbStop.IsBusy) this.backgroundChkbStop.RunWorkerAsync();
         }
 
         // Метод обработки Остановки состояния на фоновом потоке Запуск
         private void backgroundChkbStop_DoWork(object sender, DoWorkEventArgs e)
         {
+            int done = 0;
             if (this.ckbApache.Checked)
             {
                 this.btApacheStop();
-                pbProcess.Value += 2;
+                this.backgroundChkbStop.ReportProgress(done += 2);
             }
             if (this.ckbNginx.Checked)
             {
                 this.btNginxStop();
-                pbProcess.Value += 2;
+                this.backgroundChkbStop.ReportProgress(done += 2);
             }
             if (this.ckbMysql.Checked)
             {
                 this.btMysqlStop();
-                pbProcess.Value += 2;
+                this.backgroundChkbStop.ReportProgress(done += 2);
             }
             if (this.ckbMemEd.Checked)
             {
                 this.btMemEdStop();
-                pbProcess.Value += 2;
+                this.backgroundChkbStop.ReportProgress(done += 2);
             }
             if (this.ckbFileZilla.Checked)
             {
                 this.btFileZillaStop();
-                pbProcess.Value += 2;
+                this.backgroundChkbStop.ReportProgress(done += 2);
             }
         }
 
@@ -567,9 +572,10 @@ namespace NimpCP
         // Удаление управляющих символов командной строки из значения
         private static string CmdSafe(string value)
         {
-            // Each value is pasted unquoted into one line of a .cmd file. Characters that cmd.exe
-            // reads as command separators, redirection, escape, quoting or variable expansion are
-            // dropped, as are line breaks. Spaces are kept. Example: "R&D <Lab>" becomes "RD Lab".
+            // Each value is pasted into one line of a .cmd file, inside double quotes where it may
+            // hold spaces. Characters that cmd.exe reads as command separators, redirection, escape,
+            // quoting or variable expansion are dropped, as are line breaks. Spaces are kept.
+            // Example: "R&D <Lab>" becomes "RD Lab".
             // Null returns null and empty returns empty.
             if (value == null) return value;
             StringBuilder sb = new StringBuilder(value.Length);
@@ -594,6 +600,12 @@ namespace NimpCP
             string CerOrgUnit = CmdSafe(tbCerOrgUnit.Text);
             string CerComonName = CmdSafe(tbCerComonName.Text);
             string CerEmail = CmdSafe(tbCerEmail.Text);
+            // An existing certificate or key of that name is not overwritten.
+            if (File.Exists(this.SslCerDirPatch + "certs\\" + CerName + ".crt") || File.Exists(this.SslCerDirPatch + "private\\" + CerName + ".key"))
+            {
+                MessageBox.Show("Сертификат с таким именем уже существует!");
+                return;
+            }
 
             // The openssl executable and its config are resolved next to this program's
             // executable. SslCerDirPatch is joined to file names with no separator added, so it
@@ -606,8 +618,9 @@ namespace NimpCP
             // -x509 makes the certificate self-signed and -nodes leaves the private key
             // unencrypted. -keyout and -out are bare file names, so openssl writes them to the
             // current working directory, not the certificate directory. Example: encryption "2048"
-            // gives "-newkey rsa:2048".
-            string exCMD = flPath + " req -config " + sslNCnf + " -new -newkey rsa:" + CerBit + " -nodes -keyout " + CerName + ".key -x509 -days " + CerLife + " -subj /C=" + CerCountry + "/ST=" + CerRegion + "/L=" + CerCity + "/O=" + CerOrganization + "/OU=" + CerOrgUnit + "/CN=" + CerComonName + "/emailAddress=" + CerEmail + " -out " + CerName + ".crt";
+            // gives "-newkey rsa:2048". Paths, file names and the subject are quoted, as they may
+            // hold spaces.
+            string exCMD = "\"" + flPath + "\" req -config \"" + sslNCnf + "\" -new -newkey rsa:" + CerBit + " -nodes -keyout \"" + CerName + ".key\" -x509 -days " + CerLife + " -subj \"/C=" + CerCountry + "/ST=" + CerRegion + "/L=" + CerCity + "/O=" + CerOrganization + "/OU=" + CerOrgUnit + "/CN=" + CerComonName + "/emailAddress=" + CerEmail + "\" -out \"" + CerName + ".crt\"";
 
             // Создание файла
             streamFile = File.Create(CerBatchFile);
@@ -617,15 +630,21 @@ namespace NimpCP
             // Запуск файла
             ProcessStartInfo startInfoCer = new ProcessStartInfo(CerBatchFile);// Запуск пакетного файла
             startInfoCer.WindowStyle = ProcessWindowStyle.Hidden; //Скрывать окно обработки
-            // Process.Start returns without waiting for the batch file. The fixed 5000 ms pause
-            // below is the only wait before openssl's output files are moved.
-            Process.Start(startInfoCer);// Запуск процесса
-            Thread.Sleep(5000); // Приостановка потока
+            // openssl's output files are moved only once the batch file has ended.
+            Process.Start(startInfoCer).WaitForExit();// Запуск процесса и ожидание его завершения
             //сли файл создан
             if (File.Exists(CerBatchFile))
             {
                 // Удаление файла
                 File.Delete(CerBatchFile);
+            }
+            // openssl refuses values such as a country of more than two letters, and makes no
+            // certificate; a key it has already written is removed
+            if (!File.Exists(CerName + ".key") || !File.Exists(CerName + ".crt"))
+            {
+                File.Delete(CerName + ".key");
+                MessageBox.Show("Сертификат не создан. Проверьте значения полей");
+                return;
             }
             // Перемешение ключа
             File.Move(CerName + ".key", this.SslCerDirPatch + "private\\" + CerName + ".key");

@@ -126,6 +126,8 @@ namespace NimpCP
 
         private bool ChkPrcs(string name, PictureBox imgStat, string title)
         {
+            // Из фонового потока огонёк меняется в потоке окна
+            if (InvokeRequired) return (bool)Invoke(new System.Func<string, PictureBox, string, bool>(ChkPrcs), name, imgStat, title);
             foreach (Process proc in Process.GetProcesses())
             {
                 if (PrcsName(proc).Contains(name))

@@ -2116,30 +2116,35 @@ namespace NimpCP
           // 
           // backgroundChkbStart
           // 
+          this.backgroundChkbStart.WorkerReportsProgress = true;
           this.backgroundChkbStart.DoWork += new System.ComponentModel.DoWorkEventHandler(this.backgroundChkbStart_DoWork);
           this.backgroundChkbStart.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.backgroundChkbStart_Completed);
           this.backgroundChkbStart.ProgressChanged += new System.ComponentModel.ProgressChangedEventHandler(this.backgroundChkbStart_ProgressChanged);
           // 
           // backgroundChkbStop
           // 
+          this.backgroundChkbStop.WorkerReportsProgress = true;
           this.backgroundChkbStop.DoWork += new System.ComponentModel.DoWorkEventHandler(this.backgroundChkbStop_DoWork);
           this.backgroundChkbStop.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.backgroundChkbStop_Completed);
           this.backgroundChkbStop.ProgressChanged += new System.ComponentModel.ProgressChangedEventHandler(this.backgroundChkbStop_ProgressChanged);
           // 
           // backgroundStartAll
           // 
+          this.backgroundStartAll.WorkerReportsProgress = true;
           this.backgroundStartAll.DoWork += new System.ComponentModel.DoWorkEventHandler(this.backgroundStartAll_DoWork);
           this.backgroundStartAll.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.backgroundStartAll_Completed);
           this.backgroundStartAll.ProgressChanged += new System.ComponentModel.ProgressChangedEventHandler(this.backgroundStartAll_ProgressChanged);
           // 
           // backgroundStopAll
           // 
+          this.backgroundStopAll.WorkerReportsProgress = true;
           this.backgroundStopAll.DoWork += new System.ComponentModel.DoWorkEventHandler(this.backgroundStopAll_DoWork);
           this.backgroundStopAll.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.backgroundStopAll_Completed);
           this.backgroundStopAll.ProgressChanged += new System.ComponentModel.ProgressChangedEventHandler(this.backgroundStopAll_ProgressChanged);
           // 
           // backgroundResAll
           // 
+          this.backgroundResAll.WorkerReportsProgress = true;
           this.backgroundResAll.DoWork += new System.ComponentModel.DoWorkEventHandler(this.backgroundResAll_DoWork);
           this.backgroundResAll.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.backgroundResAll_Completed);
           this.backgroundResAll.ProgressChanged += new System.ComponentModel.ProgressChangedEventHandler(this.backgroundResAll_ProgressChanged);

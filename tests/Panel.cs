@@ -22,6 +22,8 @@ namespace NimpCP.Tests
 
         public Panel()
         {
+            // As under Windows' debugger: a control touched from another thread throws.
+            Control.CheckForIllegalCrossThreadCalls = true;
             answerer.Interval = 100;
             answerer.Tick += delegate { AnswerBoxes(); };
             answerer.Start();

@@ -61,6 +61,7 @@ namespace NimpCP.Tests
         {
             using (Panel p = new Panel())
             {
+                p.Click("btStartAll_Click");
                 p.Run("btStartAll_Click", "backgroundStartAll");
                 Assert.True(Panel.Until(() => Http("http://127.0.0.1:8080/").Contains("NimpCP"), 20));
                 Assert.True(Panel.Until(() => Http("http://127.0.0.1/").Contains("NimpCP"), 20));
@@ -83,6 +84,7 @@ namespace NimpCP.Tests
             {
                 p.Get<CheckBox>("ckbApache").Checked = true;
                 p.Get<CheckBox>("ckbMemEd").Checked = true;
+                p.Click("btChkbStart_Click");
                 p.Run("btChkbStart_Click", "backgroundChkbStart");
                 Assert.True(Panel.Until(() => Running("httpd") && Running("memcached"), 10));
                 Assert.False(Running("nginx") || Running("mysqld"));
@@ -95,6 +97,16 @@ namespace NimpCP.Tests
                 Assert.True(Panel.Until(() => !Running("httpd") && !Running("memcached"), 10));
                 p.Get<CheckBox>("ckbApache").Checked = false;
                 p.Get<CheckBox>("ckbMemEd").Checked = false;
+
+                // With no service installed, a stop ends the server and installs none.
+                File.Delete(Record("memcached Server"));
+                p.Call("StartMemEd");
+                p.Call("StartFileZilla");
+                Assert.True(Panel.Until(() => Running("memcached") && Running("FileZilla_server"), 10));
+                p.Click("cmMemEdStop_Click");
+                p.Click("cmFileZillaStop_Click");
+                Assert.True(Panel.Until(() => !Running("memcached") && !Running("FileZilla_server"), 10));
+                Assert.False(File.Exists(Record("memcached Server")) || File.Exists(Record("Nimp_FileZilla")));
             }
         }
 
@@ -108,11 +120,31 @@ namespace NimpCP.Tests
                 p.Click("btApacheStartService_Click");
                 Assert.True(Running("httpd"));
                 Assert.Equal(Color.Lime, p.Get<PictureBox>("imgStatPrtAph").BackColor);
+                string started = File.ReadAllText(Record("Nimp_Apache.pid"));
+                p.Click("btApacheResService_Click");
+                Assert.NotEqual(started, File.ReadAllText(Record("Nimp_Apache.pid")));
+                Assert.True(Running("httpd"));
                 p.Click("btApacheStopService_Click");
                 Assert.True(Panel.Until(() => !Running("httpd"), 10));
                 p.Click("btApacheDeinsService_Click");
                 Assert.True(Panel.Until(() => !File.Exists(Record("Nimp_Apache")), 10));
                 Assert.Equal(new[] { "Сервис установлен", "Сервис удален" }, p.Messages);
+            }
+        }
+
+        [Fact]
+        public void MysqlServiceRestartsItsServer()
+        {
+            using (Panel p = new Panel())
+            {
+                p.Click("btMysqlInsService_Click");
+                Assert.True(Panel.Until(() => File.Exists(Record("Nimp_Mysql")), 10));
+                p.Click("btMysqlStartService_Click");
+                Assert.True(Panel.Until(() => RootLogsIn(""), 30));
+                string started = File.ReadAllText(Record("Nimp_Mysql.pid"));
+                p.Click("btMysqlResService_Click");
+                Assert.NotEqual(started, File.ReadAllText(Record("Nimp_Mysql.pid")));
+                Assert.True(Panel.Until(() => RootLogsIn(""), 30));
             }
         }
 
@@ -125,6 +157,12 @@ namespace NimpCP.Tests
                 p.Click("btNginxStartService_Click");
                 Assert.Equal(new[] { "Сервис Nginx не установлен! \n Установить его?" }, p.Messages);
                 Assert.False(File.Exists(Record("Nimp_Nginx")));
+                // Yes installs it, with the service file written from the bundle's own folder.
+                p.Answer = DialogResult.Yes;
+                p.Click("btNginxStartService_Click");
+                Assert.True(Panel.Until(() => File.Exists(Record("Nimp_Nginx")), 10));
+                Assert.Contains("<executable>" + Path.GetDirectoryName(Application.ExecutablePath) + @"\component\nginx\nginx.exe<",
+                    File.ReadAllText(@"component\nginx\ngsrvc.xml"));
             }
         }
 

@@ -112,10 +112,10 @@ namespace NimpCP.Tests
                     Assert.True(Panel.Until(() => Process.GetProcessesByName("nginx").Length == 2, 10));
                     p.Click("imbUpdate_Click");
                     Assert.Equal(new[] { "Новой версии пока нет!" }, p.Messages);
-                    File.WriteAllText(Served, served.Replace("1.0.0", "1.1.0"));
+                    File.WriteAllText(Served, served.Replace("1.0.0", "1.1.0").Replace("download.html", "download 1.1.0.html"));
                     p.Click("imbUpdate_Click");
                     Assert.Equal("Обнаружена новая версия:1.1.0\nУ вас установлена:1.0.0\nСкачать новую версию?", p.Messages[1]);
-                    Logged("browser http://vhostpanel.example/download.html");
+                    Logged("browser http://vhostpanel.example/download%201.1.0.html");
                 }
                 finally
                 {
@@ -126,7 +126,7 @@ namespace NimpCP.Tests
                 Assert.True(Panel.Until(() => Process.GetProcessesByName("nginx").Length == 0, 10));
                 p.Messages.Clear();
                 p.Click("imbUpdate_Click");
-                Assert.Equal(new[] { "Невозможно получить новую версию. Проверте соединение с интернетом!!!", "Новой версии пока нет!" }, p.Messages);
+                Assert.Equal(new[] { "Невозможно получить новую версию. Проверте соединение с интернетом!!!" }, p.Messages);
             }
         }
 

@@ -15,7 +15,7 @@ namespace NimpCP.Tests
         {
             using (Panel p = new Panel())
             {
-                string[] values = { "tbCerName=site", "tbCerLife=365", "tbCerCountry=RU", "tbCerRegion=Moscow", "tbCerCity=Moscow", "tbCerOrganization=R&D<Lab>",
+                string[] values = { "tbCerName=site", "tbCerLife=365", "tbCerCountry=RU", "tbCerRegion=Moscow", "tbCerCity=Moscow", "tbCerOrganization=R&D <Lab>",
                     "tbCerOrgUnit=Web", "tbCerComonName=site.local", "tbCerEmail=admin@site.local" };
                 foreach (string v in values) p.Get<TextBox>(v.Split('=')[0]).Text = v.Split('=')[1];
                 p.Get<ComboBox>("cmbCerEncryption").Text = "2048";
@@ -23,12 +23,20 @@ namespace NimpCP.Tests
                 {
                     p.Click("btCerCreate_Click");
                     string subject = new X509Certificate2(Ssl + @"certs\site.crt").Subject;
-                    foreach (string part in new[] { "C=RU", "S=Moscow", "L=Moscow", "O=RDLab", "OU=Web", "CN=site.local", "E=admin@site.local" })
+                    foreach (string part in new[] { "C=RU", "S=Moscow", "L=Moscow", "O=RD Lab", "OU=Web", "CN=site.local", "E=admin@site.local" })
                         Assert.Contains(part, subject);
                     Assert.True(File.Exists(Ssl + @"private\site.key"));
                     Assert.False(File.Exists(Ssl + "site.local.cmd"));
                     Assert.Contains("site.crt", p.Get<TreeView>("tvCerView").Nodes.Cast<TreeNode>().Select(n => n.Text));
                     Assert.Contains("site.crt", p.Get<ComboBox>("cmbCerSelect").Items.Cast<string>());
+
+                    // A name in use, or a value that openssl refuses, makes no certificate.
+                    p.Click("btCerCreate_Click");
+                    p.Get<TextBox>("tbCerName").Text = "refused";
+                    p.Get<TextBox>("tbCerCountry").Text = "Russia";
+                    p.Click("btCerCreate_Click");
+                    Assert.Equal(new[] { "Сертификат с таким именем уже существует!", "Сертификат не создан. Проверьте значения полей" }, p.Messages);
+                    Assert.False(File.Exists(Ssl + @"certs\refused.crt") || File.Exists("refused.key"));
                 }
                 finally
                 {

@@ -36,6 +36,9 @@ namespace NimpCP.Tests
             using (Panel p = new Panel())
             {
                 p.Answer = DialogResult.No;
+                // The first host makes the servers' folders of disabled hosts.
+                Directory.Delete(ApOff, true);
+                Directory.Delete(NgOff, true);
                 Add(p, "plain.local");
                 Assert.Contains("ServerName plain.local", File.ReadAllText(ApOff + "plain.local.conf"));
                 Assert.Contains("server_name plain.local;", File.ReadAllText(NgOff + "plain.local.conf"));

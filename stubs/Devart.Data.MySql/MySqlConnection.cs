@@ -18,6 +18,8 @@ namespace Devart.Data.MySql
             try { connection.Open(); }
             catch (MySqlConnector.MySqlException e) { throw new MySqlException(e.Message, e); }
         }
+
+        public void Close() { connection.Close(); }
     }
 
     public class MySqlException : Exception

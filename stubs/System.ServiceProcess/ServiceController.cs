@@ -15,6 +15,9 @@ namespace System.ServiceProcess
         ContinuePending = 5, PausePending = 6, Paused = 7
     }
 
+    // Thrown by WaitForStatus when the wait runs out, as the framework's is.
+    public class TimeoutException : SystemException { }
+
     public class ServiceController
     {
         static readonly string Dir = Path.Combine(Environment.GetEnvironmentVariable("NIMP_HOME") ?? ".", "services");
