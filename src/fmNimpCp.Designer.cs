@@ -1449,7 +1449,7 @@ namespace NimpCP
           this.ckbVHostSsl.BackColor = System.Drawing.Color.Transparent;
           this.ckbVHostSsl.Name = "ckbVHostSsl";
           this.ckbVHostSsl.UseVisualStyleBackColor = false;
-          this.ckbVHostSsl.CheckedChanged += new System.EventHandler(this.tbSslCmBoxEnbl);
+          this.ckbVHostSsl.CheckedChanged += new System.EventHandler(this.ckbVHostSsl_CheckedChanged);
           // 
           // imbHosts
           // 
@@ -1806,8 +1806,8 @@ namespace NimpCP
           resources.ApplyResources(this.tbCerOrgUnit, "tbCerOrgUnit");
           this.tbCerOrgUnit.Name = "tbCerOrgUnit";
           this.toolTip1.SetToolTip(this.tbCerOrgUnit, resources.GetString("tbCerOrgUnit.ToolTip"));
-          this.tbCerOrgUnit.Leave += new System.EventHandler(this.tbCerOrgUnit_TextChanged_1);
-          this.tbCerOrgUnit.Enter += new System.EventHandler(this.tbCerOrgUnit_TextChanged);
+          this.tbCerOrgUnit.Leave += new System.EventHandler(this.tbCerOrgUnit_Leave);
+          this.tbCerOrgUnit.Enter += new System.EventHandler(this.tbCerOrgUnit_Enter);
           this.tbCerOrgUnit.Validating += new System.ComponentModel.CancelEventHandler(this.tbCerOrgUnit_Validating);
           // 
           // imbCerClearForm
@@ -1826,8 +1826,8 @@ namespace NimpCP
           resources.ApplyResources(this.tbCerEmail, "tbCerEmail");
           this.tbCerEmail.Name = "tbCerEmail";
           this.toolTip1.SetToolTip(this.tbCerEmail, resources.GetString("tbCerEmail.ToolTip"));
-          this.tbCerEmail.Leave += new System.EventHandler(this.tbCerEmail_TextChanged_1);
-          this.tbCerEmail.Enter += new System.EventHandler(this.tbCerEmail_TextChanged);
+          this.tbCerEmail.Leave += new System.EventHandler(this.tbCerEmail_Leave);
+          this.tbCerEmail.Enter += new System.EventHandler(this.tbCerEmail_Enter);
           this.tbCerEmail.Validating += new System.ComponentModel.CancelEventHandler(this.tbCerEmail_Validating);
           // 
           // tbCerComonName
@@ -1836,8 +1836,8 @@ namespace NimpCP
           resources.ApplyResources(this.tbCerComonName, "tbCerComonName");
           this.tbCerComonName.Name = "tbCerComonName";
           this.toolTip1.SetToolTip(this.tbCerComonName, resources.GetString("tbCerComonName.ToolTip"));
-          this.tbCerComonName.Leave += new System.EventHandler(this.tbCerComonName_TextChanged_1);
-          this.tbCerComonName.Enter += new System.EventHandler(this.tbCerComonName_TextChanged);
+          this.tbCerComonName.Leave += new System.EventHandler(this.tbCerComonName_Leave);
+          this.tbCerComonName.Enter += new System.EventHandler(this.tbCerComonName_Enter);
           this.tbCerComonName.Validating += new System.ComponentModel.CancelEventHandler(this.tbCerComonName_Validating);
           // 
           // tbCerOrganization
@@ -1846,8 +1846,8 @@ namespace NimpCP
           resources.ApplyResources(this.tbCerOrganization, "tbCerOrganization");
           this.tbCerOrganization.Name = "tbCerOrganization";
           this.toolTip1.SetToolTip(this.tbCerOrganization, resources.GetString("tbCerOrganization.ToolTip"));
-          this.tbCerOrganization.Leave += new System.EventHandler(this.tbCerOrganization_TextChanged_1);
-          this.tbCerOrganization.Enter += new System.EventHandler(this.tbCerOrganization_TextChanged);
+          this.tbCerOrganization.Leave += new System.EventHandler(this.tbCerOrganization_Leave);
+          this.tbCerOrganization.Enter += new System.EventHandler(this.tbCerOrganization_Enter);
           this.tbCerOrganization.Validating += new System.ComponentModel.CancelEventHandler(this.tbCerOrganization_Validating);
           // 
           // tbCerCity
@@ -1856,8 +1856,8 @@ namespace NimpCP
           resources.ApplyResources(this.tbCerCity, "tbCerCity");
           this.tbCerCity.Name = "tbCerCity";
           this.toolTip1.SetToolTip(this.tbCerCity, resources.GetString("tbCerCity.ToolTip"));
-          this.tbCerCity.Leave += new System.EventHandler(this.tbCerCity_TextChanged_1);
-          this.tbCerCity.Enter += new System.EventHandler(this.tbCerCity_TextChanged);
+          this.tbCerCity.Leave += new System.EventHandler(this.tbCerCity_Leave);
+          this.tbCerCity.Enter += new System.EventHandler(this.tbCerCity_Enter);
           this.tbCerCity.Validating += new System.ComponentModel.CancelEventHandler(this.tbCerCity_Validating);
           // 
           // tbCerRegion
@@ -1866,8 +1866,8 @@ namespace NimpCP
           resources.ApplyResources(this.tbCerRegion, "tbCerRegion");
           this.tbCerRegion.Name = "tbCerRegion";
           this.toolTip1.SetToolTip(this.tbCerRegion, resources.GetString("tbCerRegion.ToolTip"));
-          this.tbCerRegion.Leave += new System.EventHandler(this.tbCerRegion_TextChanged_1);
-          this.tbCerRegion.Enter += new System.EventHandler(this.tbCerRegion_TextChanged);
+          this.tbCerRegion.Leave += new System.EventHandler(this.tbCerRegion_Leave);
+          this.tbCerRegion.Enter += new System.EventHandler(this.tbCerRegion_Enter);
           this.tbCerRegion.Validating += new System.ComponentModel.CancelEventHandler(this.tbCerRegion_Validating);
           // 
           // tbCerCountry
@@ -1876,8 +1876,8 @@ namespace NimpCP
           resources.ApplyResources(this.tbCerCountry, "tbCerCountry");
           this.tbCerCountry.Name = "tbCerCountry";
           this.toolTip1.SetToolTip(this.tbCerCountry, resources.GetString("tbCerCountry.ToolTip"));
-          this.tbCerCountry.Leave += new System.EventHandler(this.tbCerCountry_TextChanged_1);
-          this.tbCerCountry.Enter += new System.EventHandler(this.tbCerCountry_TextChanged);
+          this.tbCerCountry.Leave += new System.EventHandler(this.tbCerCountry_Leave);
+          this.tbCerCountry.Enter += new System.EventHandler(this.tbCerCountry_Enter);
           this.tbCerCountry.Validating += new System.ComponentModel.CancelEventHandler(this.tbCerCountry_Validating);
           // 
           // tbCerLife
@@ -1885,8 +1885,8 @@ namespace NimpCP
           this.tbCerLife.BackColor = System.Drawing.SystemColors.Window;
           resources.ApplyResources(this.tbCerLife, "tbCerLife");
           this.tbCerLife.Name = "tbCerLife";
-          this.tbCerLife.Leave += new System.EventHandler(this.tbCerLife_TextChanged_1);
-          this.tbCerLife.Enter += new System.EventHandler(this.tbCerLife_TextChanged);
+          this.tbCerLife.Leave += new System.EventHandler(this.tbCerLife_Leave);
+          this.tbCerLife.Enter += new System.EventHandler(this.tbCerLife_Enter);
           this.tbCerLife.Validating += new System.ComponentModel.CancelEventHandler(this.tbCerLife_Validating);
           // 
           // tbCerName
@@ -1894,8 +1894,8 @@ namespace NimpCP
           this.tbCerName.BackColor = System.Drawing.SystemColors.Window;
           resources.ApplyResources(this.tbCerName, "tbCerName");
           this.tbCerName.Name = "tbCerName";
-          this.tbCerName.Leave += new System.EventHandler(this.tbCerName_TextChanged_1);
-          this.tbCerName.Enter += new System.EventHandler(this.tbCerName_TextChanged);
+          this.tbCerName.Leave += new System.EventHandler(this.tbCerName_Leave);
+          this.tbCerName.Enter += new System.EventHandler(this.tbCerName_Enter);
           this.tbCerName.Validating += new System.ComponentModel.CancelEventHandler(this.tbCerName_Validating);
           // 
           // panel4

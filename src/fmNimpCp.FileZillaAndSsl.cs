@@ -834,96 +834,96 @@ namespace NimpCP
         }
 
         #region Подсказки на поля ввода
-        private void tbCerName_TextChanged(object sender, EventArgs e)
+        private void tbCerName_Enter(object sender, EventArgs e)
         {
             // Hint text is cleared as soon as it appears as the field's value.
             if (this.tbCerName.Text == this.txtCerName) this.tbCerName.Clear();
         }
 
-        private void tbCerLife_TextChanged(object sender, EventArgs e)
+        private void tbCerLife_Enter(object sender, EventArgs e)
         {
             if (this.tbCerLife.Text == this.txtCerLife) this.tbCerLife.Clear();
         }
 
-        private void tbCerCountry_TextChanged(object sender, EventArgs e)
+        private void tbCerCountry_Enter(object sender, EventArgs e)
         {
             if (this.tbCerCountry.Text == this.txtCerCountry) this.tbCerCountry.Clear();
         }
 
-        private void tbCerRegion_TextChanged(object sender, EventArgs e)
+        private void tbCerRegion_Enter(object sender, EventArgs e)
         {
             if (this.tbCerRegion.Text == this.txtCerRegion) this.tbCerRegion.Clear();
         }
 
-        private void tbCerCity_TextChanged(object sender, EventArgs e)
+        private void tbCerCity_Enter(object sender, EventArgs e)
         {
             if (this.tbCerCity.Text == this.txtCerCity) this.tbCerCity.Clear();
         }
 
-        private void tbCerOrganization_TextChanged(object sender, EventArgs e)
+        private void tbCerOrganization_Enter(object sender, EventArgs e)
         {
             if (this.tbCerOrganization.Text == this.txtCerOrganization) this.tbCerOrganization.Clear();
         }
 
-        private void tbCerOrgUnit_TextChanged(object sender, EventArgs e)
+        private void tbCerOrgUnit_Enter(object sender, EventArgs e)
         {
             if (this.tbCerOrgUnit.Text == this.txtCerOrgUnit) this.tbCerOrgUnit.Clear();
         }
 
-        private void tbCerComonName_TextChanged(object sender, EventArgs e)
+        private void tbCerComonName_Enter(object sender, EventArgs e)
         {
             if (this.tbCerComonName.Text == this.txtCerComonName) this.tbCerComonName.Clear();
         }
 
-        private void tbCerEmail_TextChanged(object sender, EventArgs e)
+        private void tbCerEmail_Enter(object sender, EventArgs e)
         {
             if (this.tbCerEmail.Text == this.txtCerEmail) this.tbCerEmail.Clear();
         }
         #endregion Подсказки на поля ввода
 
         // События если полу пустое
-        private void tbCerName_TextChanged_1(object sender, EventArgs e)
+        private void tbCerName_Leave(object sender, EventArgs e)
         {
             // An emptied field gets its hint text back.
             if (this.tbCerName.Text.Length == 0) this.tbCerName.Text = this.txtCerName;
         }
 
-        private void tbCerLife_TextChanged_1(object sender, EventArgs e)
+        private void tbCerLife_Leave(object sender, EventArgs e)
         {
             if (this.tbCerLife.Text.Length == 0) this.tbCerLife.Text = this.txtCerLife;
         }
 
-        private void tbCerCountry_TextChanged_1(object sender, EventArgs e)
+        private void tbCerCountry_Leave(object sender, EventArgs e)
         {
             if (this.tbCerCountry.Text.Length == 0) this.tbCerCountry.Text = this.txtCerCountry;
         }
 
-        private void tbCerRegion_TextChanged_1(object sender, EventArgs e)
+        private void tbCerRegion_Leave(object sender, EventArgs e)
         {
             if (this.tbCerRegion.Text.Length == 0) this.tbCerRegion.Text = this.txtCerRegion;
         }
 
-        private void tbCerCity_TextChanged_1(object sender, EventArgs e)
+        private void tbCerCity_Leave(object sender, EventArgs e)
         {
             if (this.tbCerCity.Text.Length == 0) this.tbCerCity.Text = this.txtCerCity;
         }
 
-        private void tbCerOrganization_TextChanged_1(object sender, EventArgs e)
+        private void tbCerOrganization_Leave(object sender, EventArgs e)
         {
             if (this.tbCerOrganization.Text.Length == 0) this.tbCerOrganization.Text = this.txtCerOrganization;
         }
 
-        private void tbCerOrgUnit_TextChanged_1(object sender, EventArgs e)
+        private void tbCerOrgUnit_Leave(object sender, EventArgs e)
         {
             if (this.tbCerOrgUnit.Text.Length == 0) this.tbCerOrgUnit.Text = this.txtCerOrgUnit;
         }
 
-        private void tbCerComonName_TextChanged_1(object sender, EventArgs e)
+        private void tbCerComonName_Leave(object sender, EventArgs e)
         {
             if (this.tbCerComonName.Text.Length == 0) this.tbCerComonName.Text = this.txtCerComonName;
         }
 
-        private void tbCerEmail_TextChanged_1(object sender, EventArgs e)
+        private void tbCerEmail_Leave(object sender, EventArgs e)
         {
             if (this.tbCerEmail.Text.Length == 0) this.tbCerEmail.Text = this.txtCerEmail;
         }

@@ -873,7 +873,7 @@ namespace NimpCP
     //--------------------------------------------------
 
     // Add new Virtual Host SSL Evt
-    private void tbSslCmBoxEnbl(object sender,EventArgs e)
+    private void ckbVHostSsl_CheckedChanged(object sender,EventArgs e)
     {
       if (ckbVHostSsl.Checked) {cmbCerSelect.Enabled = true;}
       if (!ckbVHostSsl.Checked) {cmbCerSelect.Enabled = false;}

@@ -71,7 +71,7 @@ namespace NimpCP.Tests
                 Assert.Equal("Имя файла", name.Text);
                 p.Call("tbCerName_Validating", name, new System.ComponentModel.CancelEventArgs());
                 Assert.Equal("Поле не заполнено", errors.GetError(name));
-                p.Click("tbCerName_TextChanged");
+                p.Click("tbCerName_Enter");
                 Assert.Equal("", name.Text);
                 name.Text = "site";
                 p.Call("tbCerName_Validating", name, new System.ComponentModel.CancelEventArgs());
@@ -81,7 +81,7 @@ namespace NimpCP.Tests
                 Assert.Equal("Неправильный адрес E-Mail", errors.GetError(email));
                 p.Click("imbCerClearForm_Click");
                 Assert.Equal("", name.Text + email.Text);
-                p.Click("tbCerName_TextChanged_1");
+                p.Click("tbCerName_Leave");
                 Assert.Equal("Имя файла", name.Text);
             }
         }
