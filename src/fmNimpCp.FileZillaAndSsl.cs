@@ -107,11 +107,11 @@ namespace NimpCP
         private void MsgInstFileZillaServc()
         {
             if (InvokeRequired) { Invoke(new MethodInvoker(MsgInstFileZillaServc)); return; }
-            string message = "Нет Сервиса";
-            string message2 = "Сервис FileZilla не установлен! \n Установить его?";
+            string caption = "Нет Сервиса";
+            string message = "Сервис FileZilla не установлен! \n Установить его?";
 
             // Choosing No closes the dialog with no further action.
-            DialogResult result = MessageBox.Show(this, message2, message, MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk);
+            DialogResult result = MessageBox.Show(this, message, caption, MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk);
             if (System.Windows.Forms.DialogResult.Yes == result)
             {
                 InstFileZillaServc();
@@ -293,35 +293,29 @@ namespace NimpCP
             // SelectSingleNode returns null for a missing element, and InnerText on it then
             // throws. XmlConvert.ToBoolean accepts "1", "0", "true" or "false" with surrounding
             // whitespace, and throws FormatException for anything else.
-            bool myNodeApachBool = XmlConvert.ToBoolean(myNode.InnerText);
             // A false value leaves the checkbox untouched; this method only ever checks boxes,
             // never unchecks them.
-            if (myNodeApachBool) this.ckbApache.Checked = true;
+            if (XmlConvert.ToBoolean(myNode.InnerText)) this.ckbApache.Checked = true;
 
             // Проверка Параметра "Nginx"
             myNode = root.SelectSingleNode(@"/server/control/nginx");
-            bool myNodeNgnxBool = XmlConvert.ToBoolean(myNode.InnerText);
-            if (myNodeNgnxBool) this.ckbNginx.Checked = true;
+            if (XmlConvert.ToBoolean(myNode.InnerText)) this.ckbNginx.Checked = true;
 
             // Проверка Параметра "Mysql"
             myNode = root.SelectSingleNode(@"/server/control/mysql");
-            bool myNodeMysqlBool = XmlConvert.ToBoolean(myNode.InnerText);
-            if (myNodeMysqlBool) this.ckbMysql.Checked = true;
+            if (XmlConvert.ToBoolean(myNode.InnerText)) this.ckbMysql.Checked = true;
 
             // Проверка Параметра "Memcached"
             myNode = root.SelectSingleNode(@"/server/control/memcached");
-            bool myNodeMemedBool = XmlConvert.ToBoolean(myNode.InnerText);
-            if (myNodeMemedBool) this.ckbMemEd.Checked = true;
+            if (XmlConvert.ToBoolean(myNode.InnerText)) this.ckbMemEd.Checked = true;
 
             // Проверка Параметра "FileZilla"
             myNode = root.SelectSingleNode(@"/server/control/filezilla");
-            bool myNodeFizilBool = XmlConvert.ToBoolean(myNode.InnerText);
-            if (myNodeFizilBool) this.ckbFileZilla.Checked = true;
+            if (XmlConvert.ToBoolean(myNode.InnerText)) this.ckbFileZilla.Checked = true;
 
             // Проверка Параметра "Автозапуск"
             myNode = root.SelectSingleNode(@"/server/nimpcp/autostart");
-            bool myNodeAutoranBool = XmlConvert.ToBoolean(myNode.InnerText);
-            if (myNodeAutoranBool) this.ckbAutoran.Checked = true;
+            if (XmlConvert.ToBoolean(myNode.InnerText)) this.ckbAutoran.Checked = true;
         }
 
         #endregion Программные Параметры Настройки
@@ -653,17 +647,16 @@ namespace NimpCP
             // Удаление файла .rnd
             File.Delete(".rnd");
             // Определяем каталог и загружаем все файлы
-            DirectoryInfo dirLogCer = new DirectoryInfo(this.SslCerDirPatch + "certs\\");
+            DirectoryInfo dirCer = new DirectoryInfo(this.SslCerDirPatch + "certs\\");
             
             //Проверяем каждый файл на совпадение
-            foreach (System.IO.FileInfo fle in dirLogCer.GetFiles(CerName + ".crt"))
+            foreach (System.IO.FileInfo fle in dirCer.GetFiles(CerName + ".crt"))
             {
                 // Добавляем файлы
                 tvCerView.Nodes.Add(fle.Name);
             }
-            DirectoryInfo dirLogCerTW = new DirectoryInfo(this.SslCerDirPatch + "certs\\");
             //Проверяем каждый файл на совпадение
-            foreach (System.IO.FileInfo fle in dirLogCerTW.GetFiles(CerName + ".crt"))
+            foreach (System.IO.FileInfo fle in dirCer.GetFiles(CerName + ".crt"))
             {
                 //Добавляем файлы
                 cmbCerSelect.Items.Add(fle.Name);
@@ -707,10 +700,10 @@ namespace NimpCP
         // Метод заполнения ComboBox Ssl файлами
         private void Cb_SslSelectFile()
         {
-            DirectoryInfo dirLogCer = new DirectoryInfo(this.SslCerDirPatch + "certs\\");
+            DirectoryInfo dirCer = new DirectoryInfo(this.SslCerDirPatch + "certs\\");
 
             //Проверяем каждый файл на совпадение
-            foreach (System.IO.FileInfo fle in dirLogCer.GetFiles())
+            foreach (System.IO.FileInfo fle in dirCer.GetFiles())
             {
                 // Items are appended without clearing, so each call adds the whole certs\ listing
                 // again.

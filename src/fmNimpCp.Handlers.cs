@@ -61,15 +61,13 @@ namespace NimpCP
                     HostsStringEnbl(virtName);
                     // Only servers already running are restarted so they pick up the changed vhost
                     // set; a stopped server stays stopped.
-                    Process[] procs = Process.GetProcessesByName("httpd");
-                    if (procs.Length > 0)
+                    if (Process.GetProcessesByName("httpd").Length > 0)
                     {
                         StopApache();
                         Thread.Sleep(1000);
                         StartApache();
                     }
-                    Process[] procs1 = Process.GetProcessesByName("nginx");
-                    if (procs1.Length > 0)
+                    if (Process.GetProcessesByName("nginx").Length > 0)
                     {
                         StopNginx();
                         Thread.Sleep(1000);
@@ -116,15 +114,13 @@ namespace NimpCP
                     string virtName = Path.GetFileName(sourceFile);
                     virtName = virtName.Replace(".conf", string.Empty);
                     HostsStringDesbl(virtName);
-                    Process[] procs = Process.GetProcessesByName("httpd");
-                    if (procs.Length > 0)
+                    if (Process.GetProcessesByName("httpd").Length > 0)
                     {
                         StopApache();
                         Thread.Sleep(1000);
                         StartApache();
                     }
-                    Process[] procs1 = Process.GetProcessesByName("nginx");
-                    if (procs1.Length > 0)
+                    if (Process.GetProcessesByName("nginx").Length > 0)
                     {
                         StopNginx();
                         Thread.Sleep(1000);
@@ -301,8 +297,8 @@ namespace NimpCP
                     tbNewReMyqlRotPas.Clear();
                     // Kills every process named mysqladmin on the machine, not only the one
                     // started above.
-                    Process[] CompleteChgRotPas = Process.GetProcessesByName("mysqladmin");
-                    foreach (Process proc in CompleteChgRotPas)
+                    Process[] MqlAdPrcs = Process.GetProcessesByName("mysqladmin");
+                    foreach (Process proc in MqlAdPrcs)
                     {
                         proc.Kill();
                     }

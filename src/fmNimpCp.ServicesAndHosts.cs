@@ -75,31 +75,31 @@ namespace NimpCP
     //check update nimp
     private void CheckUpdate()
     {
-      Version ver_istllnm = null;
-      string CrrVrsSysnm = @"component\nimpcp\version.xml";
-      XmlTextReader OvrVrsRdr = null;
+      Version ver_installed = null;
+      string CrrVrsPatch = @"component\nimpcp\version.xml";
+      XmlTextReader CrrVrsRdr = null;
       try
       {
-        OvrVrsRdr = new XmlTextReader(CrrVrsSysnm);
-        OvrVrsRdr.DtdProcessing = DtdProcessing.Ignore;
-        OvrVrsRdr.MoveToContent();
-        string keyOvrVrs = "";
-        if (OvrVrsRdr.NodeType == XmlNodeType.Element && OvrVrsRdr.Name == "nimp")
+        CrrVrsRdr = new XmlTextReader(CrrVrsPatch);
+        CrrVrsRdr.DtdProcessing = DtdProcessing.Ignore;
+        CrrVrsRdr.MoveToContent();
+        string keyCrrVrs = "";
+        if (CrrVrsRdr.NodeType == XmlNodeType.Element && CrrVrsRdr.Name == "nimp")
         {
-          while (OvrVrsRdr.Read())
+          while (CrrVrsRdr.Read())
           {
-            if (OvrVrsRdr.NodeType == XmlNodeType.Element)
+            if (CrrVrsRdr.NodeType == XmlNodeType.Element)
             {
-              keyOvrVrs = OvrVrsRdr.Name;
+              keyCrrVrs = CrrVrsRdr.Name;
             }
             else
             {
-              if (OvrVrsRdr.NodeType == XmlNodeType.Text && OvrVrsRdr.HasValue)
+              if (CrrVrsRdr.NodeType == XmlNodeType.Text && CrrVrsRdr.HasValue)
               {
-                switch (keyOvrVrs)
+                switch (keyCrrVrs)
                 {
                   case "galravan_version":
-                    ver_istllnm = new Version(OvrVrsRdr.Value);
+                    ver_installed = new Version(CrrVrsRdr.Value);
                     break;
                 }
               }
@@ -110,9 +110,9 @@ namespace NimpCP
       catch (Exception)
       { MessageBox.Show("Невозможно получить текущую версию NIMP"); }
       finally
-      { if (OvrVrsRdr != null) OvrVrsRdr.Close(); }
+      { if (CrrVrsRdr != null) CrrVrsRdr.Close(); }
 
-      Version ver_svddnm = null;
+      Version ver_new = null;
       string a_link = "";
       XmlTextReader NwVrsRdr = null;
       try
@@ -121,23 +121,23 @@ namespace NimpCP
         NwVrsRdr = new XmlTextReader(nVrsUrl);
         NwVrsRdr.DtdProcessing = DtdProcessing.Ignore;
         NwVrsRdr.MoveToContent();
-        string ky = "";
+        string keyNwVrs = "";
         if (NwVrsRdr.NodeType == XmlNodeType.Element && NwVrsRdr.Name == "nimp")
         {
           while (NwVrsRdr.Read())
           {
             if (NwVrsRdr.NodeType == XmlNodeType.Element)
             {
-              ky = NwVrsRdr.Name;
+              keyNwVrs = NwVrsRdr.Name;
             }
             else
             {
               if (NwVrsRdr.NodeType == XmlNodeType.Text && NwVrsRdr.HasValue)
               {
-                switch (ky)
+                switch (keyNwVrs)
                 {
                   case "galravan_version":
-                    ver_svddnm = new Version(NwVrsRdr.Value);
+                    ver_new = new Version(NwVrsRdr.Value);
                     break;
 
                   case "url":
@@ -153,10 +153,10 @@ namespace NimpCP
       { MessageBox.Show("Невозможно получить новую версию. Проверте соединение с интернетом!!!"); }
       finally
       { if (NwVrsRdr != null) NwVrsRdr.Close(); }
-      if (ver_istllnm != null && ver_istllnm.CompareTo(ver_svddnm) < 0)
+      if (ver_installed != null && ver_installed.CompareTo(ver_new) < 0)
       {
         string capt_version = "Есть новая версия!";
-        string mess_version = "Обнаружена новая версия:" + ver_svddnm + "\nУ вас установлена:" + ver_istllnm + "\nСкачать новую версию?";
+        string mess_version = "Обнаружена новая версия:" + ver_new + "\nУ вас установлена:" + ver_installed + "\nСкачать новую версию?";
         // The browser gets the download address only as one escaped http(s) address.
         Uri a_uri;
         if (DialogResult.Yes == MessageBox.Show(this, mess_version, capt_version, MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk)
@@ -169,7 +169,7 @@ namespace NimpCP
          return;
         }
       }
-      else if (ver_istllnm != null && ver_svddnm != null)
+      else if (ver_installed != null && ver_new != null)
       {
         MessageBox.Show("Новой версии пока нет!");
       }
@@ -415,10 +415,10 @@ namespace NimpCP
     /// ---- Deinstal apache service
     private void DeinstApacheServc()
     {
-      System.Diagnostics.ProcessStartInfo IstlPrcss = new System.Diagnostics.ProcessStartInfo(ApExePatch);
-      IstlPrcss.Arguments = "-k uninstall -n \"Nimp_Apache\"";
-      IstlPrcss.WindowStyle = System.Diagnostics.ProcessWindowStyle.Hidden;
-      System.Diagnostics.Process.Start(IstlPrcss);
+      System.Diagnostics.ProcessStartInfo DeinstPrcss = new System.Diagnostics.ProcessStartInfo(ApExePatch);
+      DeinstPrcss.Arguments = "-k uninstall -n \"Nimp_Apache\"";
+      DeinstPrcss.WindowStyle = System.Diagnostics.ProcessWindowStyle.Hidden;
+      System.Diagnostics.Process.Start(DeinstPrcss);
     }
 
     /// ---- Chk & Deinstal apache service
@@ -447,10 +447,10 @@ namespace NimpCP
     /// ---- Deinstal nginx service
     private void DeinstNginxServc()
     {
-      System.Diagnostics.ProcessStartInfo IstlPrcss = new System.Diagnostics.ProcessStartInfo(NgsrvcExePatch);
-      IstlPrcss.Arguments = "uninstall";
-      IstlPrcss.WindowStyle = System.Diagnostics.ProcessWindowStyle.Hidden;
-      System.Diagnostics.Process.Start(IstlPrcss);
+      System.Diagnostics.ProcessStartInfo DeinstPrcss = new System.Diagnostics.ProcessStartInfo(NgsrvcExePatch);
+      DeinstPrcss.Arguments = "uninstall";
+      DeinstPrcss.WindowStyle = System.Diagnostics.ProcessWindowStyle.Hidden;
+      System.Diagnostics.Process.Start(DeinstPrcss);
     }
 
     /// ---- Chk & Deinstal nginx service
@@ -479,10 +479,10 @@ namespace NimpCP
     /// ---- Deinstal mysql service
     private void DeinstMysqlServc()
     {
-      System.Diagnostics.ProcessStartInfo IstlPrcss = new System.Diagnostics.ProcessStartInfo(MysqlExePatch);
-      IstlPrcss.Arguments = "--remove Nimp_Mysql";
-      IstlPrcss.WindowStyle = System.Diagnostics.ProcessWindowStyle.Hidden;
-      System.Diagnostics.Process.Start(IstlPrcss);
+      System.Diagnostics.ProcessStartInfo DeinstPrcss = new System.Diagnostics.ProcessStartInfo(MysqlExePatch);
+      DeinstPrcss.Arguments = "--remove Nimp_Mysql";
+      DeinstPrcss.WindowStyle = System.Diagnostics.ProcessWindowStyle.Hidden;
+      System.Diagnostics.Process.Start(DeinstPrcss);
     }
 
     /// ---- Chk & Deinstal mysql service
@@ -707,31 +707,31 @@ namespace NimpCP
 
     public void AddVrHstMhd(string DefVhCf)
     {
-      string AVHC = ApVhDesPatch + ApDefVhCf;
-      string NVHC = NgVhDesPatch + DefVhCf;
-      const string RPDHP = @"component\\nimpcp\\default-host";
-      string APDHP = System.IO.Path.Combine(RPDHP, ApDefVhCf);
-      string NPDHP = System.IO.Path.Combine(RPDHP, DefVhCf);
-      string APVHP = System.IO.Path.Combine(ApVhDesPatch, ApDefVhCf);
-      string NPVHP = System.IO.Path.Combine(NgVhDesPatch, DefVhCf);
+      string ApVhCopy = ApVhDesPatch + ApDefVhCf;
+      string NgVhCopy = NgVhDesPatch + DefVhCf;
+      const string DefHostPatch = @"component\\nimpcp\\default-host";
+      string ApDefVhPatch = System.IO.Path.Combine(DefHostPatch, ApDefVhCf);
+      string NgDefVhPatch = System.IO.Path.Combine(DefHostPatch, DefVhCf);
+      string ApVhCopyPatch = System.IO.Path.Combine(ApVhDesPatch, ApDefVhCf);
+      string NgVhCopyPatch = System.IO.Path.Combine(NgVhDesPatch, DefVhCf);
 
       if (!(System.IO.Directory.Exists(ApVhDesPatch)))
       {
         System.IO.Directory.CreateDirectory(ApVhDesPatch);
       }
-      System.IO.File.Copy(APDHP, APVHP, true);
+      System.IO.File.Copy(ApDefVhPatch, ApVhCopyPatch, true);
       if (!(System.IO.Directory.Exists(NgVhDesPatch)))
       {
         System.IO.Directory.CreateDirectory(NgVhDesPatch);
       }
-      System.IO.File.Copy(NPDHP, NPVHP, true);
+      System.IO.File.Copy(NgDefVhPatch, NgVhCopyPatch, true);
       if (!(System.IO.Directory.Exists(RtHtDrPatch + tbAddVhost.Text)))
       {
         System.IO.Directory.CreateDirectory(RtHtDrPatch + tbAddVhost.Text);
       }
 
-      System.IO.File.Move(AVHC, ApVhDesPatch + tbAddVhost.Text + ".conf");
-      System.IO.File.Move(NVHC, NgVhDesPatch + tbAddVhost.Text + ".conf");
+      System.IO.File.Move(ApVhCopy, ApVhDesPatch + tbAddVhost.Text + ".conf");
+      System.IO.File.Move(NgVhCopy, NgVhDesPatch + tbAddVhost.Text + ".conf");
 
 
 
@@ -810,12 +810,12 @@ namespace NimpCP
 
 
           StreamReader ReadVrHstFle = new StreamReader(FleNewVrHst);
-          string vrhostexportironchangetext = ReadVrHstFle.ReadToEnd();
+          string IdxExportChdTxt = ReadVrHstFle.ReadToEnd();
           ReadVrHstFle.Close();
-          vrhostexportironchangetext = System.Text.RegularExpressions.Regex.Replace(vrhostexportironchangetext, IdxVrHstVar, VrHstVal);
-          vrhostexportironchangetext = System.Text.RegularExpressions.Regex.Replace(vrhostexportironchangetext, RtDrHt, RtPstVal);
+          IdxExportChdTxt = System.Text.RegularExpressions.Regex.Replace(IdxExportChdTxt, IdxVrHstVar, VrHstVal);
+          IdxExportChdTxt = System.Text.RegularExpressions.Regex.Replace(IdxExportChdTxt, RtDrHt, RtPstVal);
           StreamWriter WriteToVrHstFle = new StreamWriter(FleNewVrHst);
-          WriteToVrHstFle.Write(vrhostexportironchangetext);
+          WriteToVrHstFle.Write(IdxExportChdTxt);
           WriteToVrHstFle.Close();
         }
       }
@@ -826,13 +826,13 @@ namespace NimpCP
 
 
       // ------------ Clear balast
-      if (System.IO.File.Exists(AVHC))
+      if (System.IO.File.Exists(ApVhCopy))
       {
-        System.IO.File.Delete(AVHC);
+        System.IO.File.Delete(ApVhCopy);
       }
-      if (System.IO.File.Exists(NVHC))
+      if (System.IO.File.Exists(NgVhCopy))
       {
-        System.IO.File.Delete(NVHC);
+        System.IO.File.Delete(NgVhCopy);
       }
 
 
@@ -914,15 +914,15 @@ namespace NimpCP
         //Получаем имя виртуального хоста из отключенных
         System.Windows.Forms.TreeNode VrHstFleNme = tvDisableVH.SelectedNode;
         string VHNSel = System.IO.Path.GetFileName(VrHstFleNme.Text);
-        string CdDtVHstDirAp = @"\htdocs\" + VHNSel;
-        CdDtVHstDirAp = CdDtVHstDirAp.Replace(" ", string.Empty);
-        CdDtVHstDirAp = CdDtVHstDirAp.Replace(".conf", string.Empty);
-        string CdDtVHstPch = System.IO.Path.GetDirectoryName(Application.ExecutablePath) + CdDtVHstDirAp;
+        string VHstDir = @"\htdocs\" + VHNSel;
+        VHstDir = VHstDir.Replace(" ", string.Empty);
+        VHstDir = VHstDir.Replace(".conf", string.Empty);
+        string VHstDirPatch = System.IO.Path.GetDirectoryName(Application.ExecutablePath) + VHstDir;
 
         //Oткрываем директорию виртуального хоста
         System.Diagnostics.Process ExpVHDir = new System.Diagnostics.Process();
         ExpVHDir.StartInfo.FileName = "Explorer";
-        ExpVHDir.StartInfo.Arguments = CdDtVHstPch;
+        ExpVHDir.StartInfo.Arguments = VHstDirPatch;
         ExpVHDir.Start();
       }
 
@@ -932,15 +932,15 @@ namespace NimpCP
         //Получаем имя виртуального хоста из включенных
         System.Windows.Forms.TreeNode VrHstFleNme = tvEnableVH.SelectedNode;
         string VHNSel = System.IO.Path.GetFileName(VrHstFleNme.Text);
-        string CdDtVHstDirAp = @"\htdocs\" + VHNSel;
-        CdDtVHstDirAp = CdDtVHstDirAp.Replace(" ", string.Empty);
-        CdDtVHstDirAp = CdDtVHstDirAp.Replace(".conf", string.Empty);
-        string CdDtVHstPch = System.IO.Path.GetDirectoryName(Application.ExecutablePath) + CdDtVHstDirAp;
+        string VHstDir = @"\htdocs\" + VHNSel;
+        VHstDir = VHstDir.Replace(" ", string.Empty);
+        VHstDir = VHstDir.Replace(".conf", string.Empty);
+        string VHstDirPatch = System.IO.Path.GetDirectoryName(Application.ExecutablePath) + VHstDir;
 
         //Oткрываем директорию виртуального хоста
         System.Diagnostics.Process ExpVHDir = new System.Diagnostics.Process();
         ExpVHDir.StartInfo.FileName = "Explorer";
-        ExpVHDir.StartInfo.Arguments = CdDtVHstPch;
+        ExpVHDir.StartInfo.Arguments = VHstDirPatch;
         ExpVHDir.Start();
       }
     }
