@@ -6,7 +6,7 @@ namespace NimpCP
 {
     public partial class fmNimpCp : Form
     {
-     #region NimpCP.Designer.cs built content
+     #region Windows Form Designer generated code
 
       #pragma warning disable CS0169, CS0649
 
