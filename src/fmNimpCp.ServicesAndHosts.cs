@@ -32,9 +32,9 @@ namespace NimpCP
     //Open services manager
     static private void OpnServcMngr()
     {
-      string SRCpatch = @"%SystemRoot%\system32\services.msc";
-      SRCpatch = Environment.ExpandEnvironmentVariables(SRCpatch);
-      System.Diagnostics.Process.Start(SRCpatch, "/s");
+      string ServcMngrPatch = @"%SystemRoot%\system32\services.msc";
+      ServcMngrPatch = Environment.ExpandEnvironmentVariables(ServcMngrPatch);
+      System.Diagnostics.Process.Start(ServcMngrPatch, "/s");
     }
 
     //Open task manager
@@ -49,9 +49,9 @@ namespace NimpCP
     //Open log manager
     static private void OpnLogMngr()
     {
-      string VNTpatch = @"%SystemRoot%\system32\eventvwr.msc";
-      VNTpatch = Environment.ExpandEnvironmentVariables(VNTpatch);
-      System.Diagnostics.Process.Start(VNTpatch, "/s");
+      string LogMngrPatch = @"%SystemRoot%\system32\eventvwr.msc";
+      LogMngrPatch = Environment.ExpandEnvironmentVariables(LogMngrPatch);
+      System.Diagnostics.Process.Start(LogMngrPatch, "/s");
     }
 
     //Open Hosts File
@@ -189,9 +189,9 @@ namespace NimpCP
     //message send bug
     static private void SendBugMail()
     {
-      string BUGpatch = "mailto:support@vhostpanel.example?subject=Ошибка!&body=Добрый день.";
+      string BugMailto = "mailto:support@vhostpanel.example?subject=Ошибка!&body=Добрый день.";
       System.Diagnostics.Process pro = new System.Diagnostics.Process();
-      pro.StartInfo.FileName = BUGpatch;
+      pro.StartInfo.FileName = BugMailto;
       pro.StartInfo.UseShellExecute = true;
       pro.StartInfo.RedirectStandardOutput = false;
       pro.Start();
