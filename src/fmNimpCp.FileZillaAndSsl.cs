@@ -829,7 +829,7 @@ namespace NimpCP
         #region Подсказки на поля ввода
         private void tbCerName_Enter(object sender, EventArgs e)
         {
-            // Hint text is cleared as soon as it appears as the field's value.
+            // Entering a field that still holds its hint text clears it.
             if (this.tbCerName.Text == this.txtCerName) this.tbCerName.Clear();
         }
 
@@ -877,7 +877,7 @@ namespace NimpCP
         // События если полу пустое
         private void tbCerName_Leave(object sender, EventArgs e)
         {
-            // An emptied field gets its hint text back.
+            // A field left empty gets its hint text back.
             if (this.tbCerName.Text.Length == 0) this.tbCerName.Text = this.txtCerName;
         }
 
